@@ -386,9 +386,7 @@ namespace BrireNo.classes
 
         public static bool IsHighPaformanceMode
         {
-            // The getter always returns true, whatever was set or loaded. The stored field is
-            // still written to Config.dat, so the saved value can differ from what callers see.
-            get { return true; }
+            get { return BrireNoConfigData.isHighPaformanceMode; }
             set { BrireNoConfigData.isHighPaformanceMode = value; }
         }
 
@@ -535,9 +533,9 @@ namespace BrireNo.classes
             BrireNoConfigData.trash = new HusenData();
             BrireNoConfigData.HusenList.Remove(trash);
             // The key is set to -1 before LoadXml so the trash loads its own data, not the root's.
-            // Its return value is ignored, so trash keys do not raise maxHusenKey.
+            // A trash key above every live key raises maxHusenKey, so a new note never reuses it.
             BrireNoConfigData.trash.Key = -1;
-            BrireNoConfigData.trash.LoadXml();
+            BrireNoConfigData.maxHusenKey = Math.Max(BrireNoConfigData.maxHusenKey, BrireNoConfigData.trash.LoadXml());
         }
 
         /**************** 保存処理 ****************/

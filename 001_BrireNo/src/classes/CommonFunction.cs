@@ -318,7 +318,8 @@ namespace BrireNo.classes
                 {
                     // 一文字選択
                     rtbBmp.Select(selStart + j, 1);
-                    Font f = rtbBmp.SelectionFont;
+                    // A copy, since it is disposed below: Mono hands out the box's own shared font.
+                    Font f = (Font)rtbBmp.SelectionFont.Clone();
 
                     CharacterRange[] ranges = { new CharacterRange(0, 1) };
                     StringFormat measureFormat = new StringFormat();
@@ -339,7 +340,7 @@ namespace BrireNo.classes
                 // 一行に文字がなかったら
                 if (nowLine == 0)
                 {
-                    Font tf = rtbBmp.SelectionFont;
+                    Font tf = (Font)rtbBmp.SelectionFont.Clone();
                     nowLine = tf.Height;
                     tf.Dispose();
                 }
@@ -352,7 +353,7 @@ namespace BrireNo.classes
 
                     // 文字列＆フォント＆色情報を取得
                     String t = rtbBmp.SelectedText;
-                    Font f = rtbBmp.SelectionFont;
+                    Font f = (Font)rtbBmp.SelectionFont.Clone();
                     brush.Color = rtbBmp.SelectionColor;
 
                     // 選択部分が改行じゃない、行の最終文字ではない、
@@ -374,7 +375,7 @@ namespace BrireNo.classes
                         rtbBmp.Select(selStart, 1);
                         t = rtbBmp.SelectedText;
 
-                        f = rtbBmp.SelectionFont; // フォント
+                        f = (Font)rtbBmp.SelectionFont.Clone(); // フォント
                         brush.Color = rtbBmp.SelectionColor; // 文字色
                         j++;
                     }
@@ -453,7 +454,8 @@ namespace BrireNo.classes
                 {
                     // 一文字選択
                     rtbBmp.Select(selStart + j, 1);
-                    Font f = rtbBmp.SelectionFont;
+                    // A copy, since it is disposed below: Mono hands out the box's own shared font.
+                    Font f = (Font)rtbBmp.SelectionFont.Clone();
 
                     CharacterRange[] ranges = { new CharacterRange(0, 1) };
                     StringFormat measureFormat = new StringFormat();
@@ -484,7 +486,7 @@ namespace BrireNo.classes
                 // 一行に文字がなかったら
                 if (nowLine == 0)
                 {
-                    Font tf = rtbBmp.SelectionFont;
+                    Font tf = (Font)rtbBmp.SelectionFont.Clone();
                     nowLine = tf.Height;
                     tf.Dispose();
                 }
@@ -498,7 +500,7 @@ namespace BrireNo.classes
 
                     // 文字列＆フォント＆色情報を取得
                     String t = rtbBmp.SelectedText;
-                    Font f = rtbBmp.SelectionFont;
+                    Font f = (Font)rtbBmp.SelectionFont.Clone();
                     brush.Color = rtbBmp.SelectionColor;
 
                     // 選択部分が改行じゃない、行の最終文字ではない、
@@ -520,7 +522,7 @@ namespace BrireNo.classes
                         rtbBmp.Select(selStart, 1);
                         t = rtbBmp.SelectedText;
 
-                        f = rtbBmp.SelectionFont; // フォント
+                        f = (Font)rtbBmp.SelectionFont.Clone(); // フォント
                         brush.Color = rtbBmp.SelectionColor; // 文字色
                         j++;
                     }

@@ -285,7 +285,8 @@ namespace BrireNo.classes
             if (useClipboard)
             {
                 // クリップボード
-                IDataObject clipobj = Clipboard.GetDataObject();
+                // Mono answers null for an empty clipboard, where Windows gives an empty object.
+                IDataObject clipobj = Clipboard.GetDataObject() ?? new DataObject();
                 // RTFならそこから内容を取る
                 if (clipobj.GetDataPresent(DataFormats.Rtf))
                 {
@@ -814,7 +815,6 @@ namespace BrireNo.classes
             // ●付箋フォームが開いていないなら
             if (husenForm == null)
             {
-                husenAbsolutePoint.Clear();
                 Point thisabsolutePoint = husenAbsolutePoint.GetPoint();
                 return new Point(thisabsolutePoint.X - parentPoint.X, thisabsolutePoint.Y - parentPoint.Y);
             }

@@ -489,8 +489,10 @@ namespace BrireNo.forms
 		private System.Windows.Forms.Label TagInputLabel;
 		private System.Windows.Forms.Button TagInputButton;
 		private System.Windows.Forms.TextBox TagInputTextBox;
+#if WPF
 		private System.Windows.Forms.Integration.ElementHost HusenEditElementHost;
 		private WellaTro.controls.CustumInkCanvasControl HusenEditCustumInkCanvasControl;
+#endif
 		private Microsoft.Ink.InkPicture HusenInkPicture;
 	}
 }

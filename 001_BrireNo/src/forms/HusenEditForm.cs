@@ -67,6 +67,7 @@ namespace BrireNo.forms
 			// Reached either when pen editing is off in config or when the InkPicture was created
 			// but ink is unavailable and it was disposed above; exactly one ink surface ends up in
 			// the content panel.
+#if WPF
 			if(this.HusenInkPicture == null)
 			{
 				this.EnableInkCanvas();
@@ -74,6 +75,7 @@ namespace BrireNo.forms
 				this.HusenInputToolStripContainer.ContentPanel.Controls.Add(this.HusenEditElementHost);
 				this.HusenInkPictureEditToolStrip.TargetInkCanvas = this.HusenEditCustumInkCanvasControl.GetInkCanvas();
 			}
+#endif
 			
 
 			// The tag list must be filled before setHusenData, which looks up each saved tag by
@@ -110,12 +112,14 @@ namespace BrireNo.forms
 				// InkPictureの手書き内容を保存して格納
 				this.husenExData.ContentInk = this.HusenInkPicture.Ink.Save();
 			}
+#if WPF
 			else
 			if(this.HusenEditCustumInkCanvasControl != null)
 			{
 				// InkCanvasの手書き内容を取得して格納
 				this.husenExData.ContentInk = this.HusenEditCustumInkCanvasControl.GetInk();
 			}
+#endif
 			if (this.IsSameParentCheckBox.Checked)
 			{
 				this.husenExData.Color = this.PreviewPanel.BackColor.ToArgb();
@@ -364,11 +368,13 @@ namespace BrireNo.forms
 				this.HusenInkPicture.Ink.Load(this.husenExData.ContentInk);
 			}
 
+#if WPF
 			if (this.HusenEditCustumInkCanvasControl != null)
 			{
 				// 手書き内容をInkCanvasに読み込む
 				this.HusenEditCustumInkCanvasControl.SetInk(this.husenExData.ContentInk);
 			}
+#endif
 
 			
 			this.PreviewPanel.BackColor = Color.FromArgb(this.husenExData.Color);
@@ -424,10 +430,12 @@ namespace BrireNo.forms
 			{
 				this.HusenInkPicture.Visible = false;
 			}
+#if WPF
 			if(this.HusenEditElementHost != null)
 			{
 				this.HusenEditElementHost.Visible = false;
 			}
+#endif
 			this.TextInputModeToolStripButton.Checked = true;
 			this.PenInputToolStripButton.Checked = false;
 			this.HusenInkPictureEditToolStrip.Visible = false;
@@ -445,12 +453,14 @@ namespace BrireNo.forms
 				// relative to it; the text is not part of the ink.
 				this.HusenInkPicture.Image = CommonFunction.ConvertRichText2Image(this.HusenInkEdit.Rtf,CommonFunction.GetRichTextSize(this.HusenInkEdit.Rtf));
 			}
+#if WPF
 			if(this.HusenEditElementHost != null)
 			{
 				// カスタムInkCanvasにテキストをGDIラスタ画像形式にして貼り付ける
 				this.HusenEditElementHost.Visible = true;
 				this.HusenEditElementHost.BackgroundImage = CommonFunction.ConvertRichText2Image(this.HusenInkEdit.Rtf, CommonFunction.GetRichTextSize(this.HusenInkEdit.Rtf));
 			}
+#endif
 
 			this.SuspendForm();
 			this.HusenInkEdit.Visible = false;
@@ -475,6 +485,7 @@ namespace BrireNo.forms
 			((System.ComponentModel.ISupportInitialize)(this.HusenInkPicture)).EndInit();
 		}
 
+#if WPF
 		// InkCanvasコントロールを手書き入力に設定
 		private void EnableInkCanvas()
 		{
@@ -486,6 +497,7 @@ namespace BrireNo.forms
 			this.HusenEditElementHost.Location = new System.Drawing.Point(0, 0);
 			this.HusenEditElementHost.Child = this.HusenEditCustumInkCanvasControl;
 		}
+#endif
 		
 
 		#region レイアウト制御

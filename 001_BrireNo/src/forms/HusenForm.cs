@@ -7,7 +7,9 @@ namespace BrireNo.forms
     using System.ComponentModel;
     using System.Linq;
     using System.Windows.Forms;
+#if WPF
     using System.Windows.Forms.Integration;
+#endif
     using System.Drawing;
     using BrireNo.classes;
     using BrireNo.Properties;
@@ -34,8 +36,10 @@ namespace BrireNo.forms
         private SplitContainer HusenSplitContainer;
         private Panel HusenBasePanel;
         private InkPicture HusenInkPicture;
+#if WPF
         private ElementHost InkPresenterElementHost;
         private CustumInkPresenterControl custumInkPresenterControl;
+#endif
         private HusenData husenData;
         private ToolStripMenuItem AutoSizeToolStripMenuItem;
         private ToolStripMenuItem ShowInfoToolStripMenuItem;
@@ -71,8 +75,9 @@ namespace BrireNo.forms
         /// </summary>
         public HusenForm(HusenData husenData)
         {
-            this.InitializeComponent();
+            // Set first: a font other than the designer's scales the form, and SizeChanged reads it.
             this.husenData = husenData;
+            this.InitializeComponent();
             husenData.HusenForm = this;
             this.initHusen();
             Left = husenData.getHusenPoint().X;
@@ -87,8 +92,9 @@ namespace BrireNo.forms
         /// </summary>
         public HusenForm(HusenData husenData, int x, int y)
         {
-            this.InitializeComponent();
+            // Set first: a font other than the designer's scales the form, and SizeChanged reads it.
             this.husenData = husenData;
+            this.InitializeComponent();
             husenData.HusenForm = this;
             this.initHusen();
             Left = x;
@@ -735,7 +741,7 @@ namespace BrireNo.forms
                         Location = new System.Drawing.Point(
                             husenData.HusenForm.Location.X,
                             husenData.HusenForm.Location.Y + husenData.HusenForm.Height);
-                        i = 0;
+                        i = -1;
                     }
                 }
             }
@@ -1062,10 +1068,12 @@ namespace BrireNo.forms
                 {
                     TabletPcLib.FitInkPicture(this.HusenInkPicture, false);
                 }
+#if WPF
                 if (this.InkPresenterElementHost != null)
                 {
                     this.custumInkPresenterControl.FitInk(this.InkPresenterElementHost.Width, this.InkPresenterElementHost.Height);
                 }
+#endif
             }
         }
 
@@ -1419,6 +1427,7 @@ namespace BrireNo.forms
             ((System.ComponentModel.ISupportInitialize)(this.HusenInkPicture)).EndInit();
         }
 
+#if WPF
         /// <summary>
         /// Alternative ink display hosted through ElementHost. The control gets a reference to this
         /// form so it can forward input.
@@ -1434,6 +1443,7 @@ namespace BrireNo.forms
             this.InkPresenterElementHost.Child = this.custumInkPresenterControl;
             this.custumInkPresenterControl.SetHusenForm(this);
         }
+#endif
 
         private void SuspendForm()
         {
@@ -1499,10 +1509,12 @@ namespace BrireNo.forms
                     this.HusenInkPicture.Image.Dispose();
                 }
             }
+#if WPF
             if (this.InkPresenterElementHost != null)
             {
                 this.InkPresenterElementHost.Dispose();
             }
+#endif
             this.Close();
         }
 
@@ -1582,11 +1594,13 @@ namespace BrireNo.forms
                 this.HusenInkPicture.Dispose();
             }
             this.HusenInkPicture = null;
+#if WPF
             if (this.InkPresenterElementHost != null)
             {
                 this.InkPresenterElementHost.Dispose();
             }
             this.InkPresenterElementHost = null;
+#endif
 
             HusenExData target = new HusenExData(husenData);
             target.LoadXML();
@@ -1703,8 +1717,10 @@ namespace BrireNo.forms
                 }
                 else
                 {
+#if WPF
                     this.EnableInkPresenter();
                     custumInkPresenterControl.SetInk(target.ContentInk);
+#endif
                 }
             }
             ink.Dispose();

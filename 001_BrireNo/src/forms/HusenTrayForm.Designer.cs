@@ -241,7 +241,7 @@ namespace BrireNo.forms
             this.GcToolStripMenuItem.Size = new System.Drawing.Size(218, 22);
             this.GcToolStripMenuItem.Text = "GC";
             this.GcToolStripMenuItem.Visible = false;
-            this.GcToolStripMenuItem.Click += new System.EventHandler(this.RewriteAllHusenToolStripMenuItem_Click);
+            this.GcToolStripMenuItem.Click += new System.EventHandler(this.GcToolStripMenuItem_Click);
             // 
             // toolStripSeparator3
             // 

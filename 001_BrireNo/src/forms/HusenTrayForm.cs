@@ -405,7 +405,7 @@ namespace BrireNo.forms
             {
 
                 //　現在時刻でアラームをチェック
-                if(husen.Alarm != AlarmOption.None && husen.FixDate < DateTime.Now){
+                if(husen.Alarm != HusenData.AlarmKind.None && husen.FixDate < DateTime.Now){
                    
                     // Alerm() is called on the note's form, so a closed note is opened first.
                     if (husen.HusenForm == null)
@@ -496,8 +496,7 @@ namespace BrireNo.forms
         }
 
         /// <summary>
-        /// All forms are made transparent first, and then every note is redrawn. This also serves
-        /// the hidden GC menu item, which the designer wires to this handler.
+        /// All forms are made transparent first, and then every note is redrawn.
         /// </summary>
         private void RewriteAllHusenToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
@@ -528,7 +527,7 @@ namespace BrireNo.forms
         private void CsvImportToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             Font font = new Font(BrireNoConfigData.DefNoteContentFontFamily, (float)Convert.ToDouble(BrireNoConfigData.DefNoteContentFontSize));
-            OpenFileDialog ofd = new OpenFileDialog();
+            System.Windows.Forms.OpenFileDialog ofd = new System.Windows.Forms.OpenFileDialog();
             ofd.Filter = "CSVファイル(*.csv)|*.csv|すべてのファイル(*.*)|*.*";
             ofd.Title = "CSVファイルを指定してください";
             if (ofd.ShowDialog() == DialogResult.OK)
@@ -721,7 +720,7 @@ namespace BrireNo.forms
             }
             
 
-            SaveFileDialog sfd = new SaveFileDialog();
+            System.Windows.Forms.SaveFileDialog sfd = new System.Windows.Forms.SaveFileDialog();
             sfd.FileName = "付箋データ.csv";
             sfd.Filter = "CSVファイル(*.csv)|*.csv|すべてのファイル(*.*)|*.*";
             sfd.Title = "保存ファイルを指定してください";
@@ -875,7 +874,7 @@ namespace BrireNo.forms
         
         /// <summary>
         /// After a start-up error, a double-click only opens config. Otherwise the configured
-        /// action runs, and any action it does not recognise also opens config.
+        /// action runs.
         /// </summary>
         private void BrireNoNotifyIcon_DoubleClick(object sender, EventArgs e)
         {
@@ -894,6 +893,8 @@ namespace BrireNo.forms
                     break;
                 case DefaultConfig.TrayDoubleClickAction.NewHusen:
                     BrireNoConfigData.RootHusen.makeChildHusen(BrireNoConfigData.getNextHusenKey(), false, true);
+                    break;
+                case DefaultConfig.TrayDoubleClickAction.None:
                     break;
                 default:
                     ShowConfigForm();

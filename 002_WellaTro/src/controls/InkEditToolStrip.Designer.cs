@@ -58,7 +58,8 @@ namespace WellaTro.controls
             UndoToolStripButton.Enabled = targetInkEdit.CanUndo;
             RedoToolStripButton.Enabled = targetInkEdit.CanRedo;
 
-            System.Windows.Forms.IDataObject iData = System.Windows.Forms.Clipboard.GetDataObject();
+            // Mono answers null for an empty clipboard, where Windows gives an empty object.
+            System.Windows.Forms.IDataObject iData = System.Windows.Forms.Clipboard.GetDataObject() ?? new System.Windows.Forms.DataObject();
 
             PasteToolStripButton.Enabled = iData.GetDataPresent(System.Windows.Forms.DataFormats.Rtf) || iData.GetDataPresent(System.Windows.Forms.DataFormats.Text);
         }

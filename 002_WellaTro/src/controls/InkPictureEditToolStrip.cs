@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+#if WPF
 using System.Windows.Controls;
 using System.Windows.Media;
+#endif
 
 using Microsoft.Ink;
 
@@ -16,7 +18,9 @@ namespace WellaTro.controls
     {
 
         private InkPicture targetInkPicture = null;
+#if WPF
         private  InkCanvas targetInkCanvas= null;
+#endif
         public InkPicture TargetInkPicture
         {
             set
@@ -25,6 +29,7 @@ namespace WellaTro.controls
             }
         }
 
+#if WPF
         public InkCanvas TargetInkCanvas
         {
             set
@@ -32,6 +37,7 @@ namespace WellaTro.controls
                 this.targetInkCanvas = value;
             }
         }
+#endif
 
         public InkPictureEditToolStrip()
         {
@@ -45,7 +51,9 @@ namespace WellaTro.controls
         protected override void Dispose( bool disposing)
         {
             this.targetInkPicture = null;
+#if WPF
             this.targetInkCanvas = null;
+#endif
             base.Dispose(disposing);
         }
 
@@ -105,6 +113,7 @@ namespace WellaTro.controls
                 this.targetInkPicture.Refresh();
             }
 
+#if WPF
             if (this.targetInkCanvas != null) {
                 // Converts the WinForms colour to a WPF colour, keeping alpha, so a translucent
                 // custom colour stays translucent.
@@ -117,6 +126,7 @@ namespace WellaTro.controls
                     }
                 }
             }
+#endif
         }
 
         /// <summary>
@@ -183,6 +193,7 @@ namespace WellaTro.controls
 
             // Canvas sizes are in WPF units, so they differ from the InkPicture values above. The
             // highlighter case uses IsHighlighter instead of a transparency value.
+#if WPF
             if (this.targetInkCanvas != null) {
 
                 switch (((ToolStripItem)sender).Name)
@@ -233,6 +244,7 @@ namespace WellaTro.controls
 
                 targetInkCanvas.EditingMode = InkCanvasEditingMode.Ink;
             }
+#endif
         }
 
         /// <summary>
@@ -276,6 +288,7 @@ namespace WellaTro.controls
 
             }
 
+#if WPF
             if (this.targetInkCanvas!= null)
             {
 
@@ -317,6 +330,7 @@ namespace WellaTro.controls
 
                 
             }
+#endif
         }
 
         /// <summary>
@@ -329,10 +343,12 @@ namespace WellaTro.controls
                 this.targetInkPicture.EditingMode = InkOverlayEditingMode.Select;
             }
 
+#if WPF
             if (this.targetInkCanvas != null)
             {
                 this.targetInkCanvas.EditingMode = InkCanvasEditingMode.Select;
             }
+#endif
         }
 
         private void FitInkPicture_Click(object sender, EventArgs e)
@@ -352,10 +368,12 @@ namespace WellaTro.controls
                 // removes the selected strokes from the Ink.
                 this.targetInkPicture.Ink.ClipboardCopy(this.targetInkPicture.Selection, InkClipboardFormats.CopyMask, InkClipboardModes.Cut);
             }
+#if WPF
             if (this.targetInkCanvas != null)
             {
                 targetInkCanvas.CutSelection();
             }
+#endif
         }
 
         private void CopyToolStripButton_Click(object sender, EventArgs e)
@@ -365,10 +383,12 @@ namespace WellaTro.controls
                 this.targetInkPicture.Ink.ClipboardCopy(this.targetInkPicture.Selection, InkClipboardFormats.CopyMask, InkClipboardModes.Copy);
             }
 
+#if WPF
             if (this.targetInkCanvas != null)
             {
                 targetInkCanvas.CopySelection();
             }
+#endif
         }
 
         private void PasteToolStripButton_Click(object sender, EventArgs e)
@@ -385,10 +405,12 @@ namespace WellaTro.controls
                 this.targetInkPicture.EditingMode = InkOverlayEditingMode.Select;
                 this.targetInkPicture.Selection = pst;
             }
+#if WPF
             if (this.targetInkCanvas != null)
             {
                 targetInkCanvas.Paste();
             }
+#endif
         }
 
 		#region Windows フォーム デザイナで生成されたコード 
