@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BrireNo.classes;
+using BrireNo.forms;
+
+namespace BrireNo.Tests
+{
+    /// <summary>
+    /// Gives each test its own data folder, and starts the program on it as Program.Main does.
+    /// </summary>
+    public abstract class ProgramTest : IDisposable
+    {
+        protected readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        protected HusenTrayForm tray;
+
+        protected ProgramTest()
+        {
+            Properties.Settings.Default.Upgraded = true;
+            Properties.Settings.Default.DataDir = dir + "\\";
+        }
+
+        /// <summary>
+        /// Drops what the last start left in memory, starts again and waits for the notes to fade in.
+        /// </summary>
+        protected void Start()
+        {
+            Stop();
+            tray = new HusenTrayForm();
+            Settle();
+        }
+
+        protected void Settle()
+        {
+            while (tray.BatchWaitCount > 0) Application.DoEvents();
+        }
+
+        protected static HusenData NewNote()
+        {
+            return BrireNoConfigData.RootHusen.makeChildHusen(BrireNoConfigData.getNextHusenKey(), false, false);
+        }
+
+        protected static void Call(object target, string handler)
+        {
+            target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { null, EventArgs.Empty });
+        }
+
+        protected static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Answers the next file dialog as a user would: types the file name and presses its button.
+        /// </summary>
+        protected static void AnswerFileDialog(string file)
+        {
+            EventHandler answer = null;
+            answer = (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (dialog == null) return;
+                Application.Idle -= answer;
+                dialog.ActiveControl.Text = file;
+                ((Button)dialog.AcceptButton).PerformClick();
+            };
+            Application.Idle += answer;
+        }
+
+        private void Stop()
+        {
+            foreach (HusenData husen in BrireNoConfigData.HusenList.Where(h => h.HusenForm != null).ToList()) husen.HusenForm.Dispose();
+            BrireNoConfigData.HusenList.Clear();
+            if (tray != null) tray.Dispose();
+        }
+
+        public void Dispose()
+        {
+            Stop();
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+        }
+    }
+}

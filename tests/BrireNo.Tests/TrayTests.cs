@@ -1,0 +1,37 @@
+using System;
+using System.Linq;
+using BrireNo.classes;
+using Xunit;
+
+namespace BrireNo.Tests
+{
+    public class TrayTests : ProgramTest
+    {
+        [Fact]
+        public void AlarmTimerRingsOnlyNotesWithAnAlarmDue()
+        {
+            Start();
+            HusenData alarmed = NewNote(), other = NewNote();
+            alarmed.Alarm = HusenData.AlarmKind.Once;
+            alarmed.FixDate = other.FixDate = DateTime.Now.AddMinutes(-1);
+
+            Call(tray, "AlarmTimer_Tick");
+
+            Assert.Same(BrireNoConfigData.AlermIconImage, alarmed.HusenForm.OwnedForms.Single().BackgroundImage);
+            Assert.True(alarmed.HusenForm.OwnedForms.Single().Visible);
+            Assert.False(other.HusenForm.OwnedForms.Single().Visible);
+        }
+
+        [Fact]
+        public void TrayDoubleClickSetToNoneDoesNothing()
+        {
+            Start();
+            BrireNoConfigData.TrayDoubleClickAction = DefaultConfig.TrayDoubleClickAction.None;
+
+            Call(tray, "BrireNoNotifyIcon_DoubleClick");
+
+            Assert.Null(tray.configForm);
+            Assert.Empty(BrireNoConfigData.RootHusen.ChildHusen);
+        }
+    }
+}
