@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using BrireNo.classes;
+using BrireNo.forms;
 using Xunit;
 
 namespace BrireNo.Tests
@@ -20,6 +22,19 @@ namespace BrireNo.Tests
             Assert.Same(BrireNoConfigData.AlermIconImage, alarmed.HusenForm.OwnedForms.Single().BackgroundImage);
             Assert.True(alarmed.HusenForm.OwnedForms.Single().Visible);
             Assert.False(other.HusenForm.OwnedForms.Single().Visible);
+        }
+
+        [Fact]
+        public void ListWindowListsTheNotes()
+        {
+            Start();
+            NewNote();
+            NewNote();
+
+            using (HusenListForm list = new HusenListForm())
+            {
+                Assert.Equal(2, Find<DataGridView>(list, "HusenListDataGridView").Rows.Count);
+            }
         }
 
         [Fact]

@@ -191,7 +191,8 @@ namespace BrireNo.forms
             // The count check guards rows past the end of the bound list. Notes without an open
             // window keep the default cell color. The selection color is set as well, so a
             // selected row still shows the note's color.
-            if (dataGridView.Columns[e.ColumnIndex].Name == "Color"
+            // Mono already formats cells inside InitializeComponent, before RefreshList binds the List.
+            if (dataGridView.Columns[e.ColumnIndex].Name == "Color" && husenLIst != null
                 && husenLIst.Count > e.RowIndex && husenLIst[e.RowIndex].HusenForm != null)
             {
                 e.CellStyle.BackColor = husenLIst[e.RowIndex].HusenForm.BackColor;
