@@ -150,6 +150,9 @@ namespace Microsoft.Ink
 
         internal List<Stroke> list = new List<Stroke>();
 
+        // Lets the picture that shows this ink repaint when strokes are taken out (a cut, for one).
+        internal event EventHandler InkDeleted;
+
         public Strokes Strokes
         {
             get { return new Strokes(list); }
@@ -173,6 +176,7 @@ namespace Microsoft.Ink
             {
                 list.Remove(stroke);
             }
+            if (InkDeleted != null) InkDeleted(this, EventArgs.Empty);
         }
 
         public Ink Clone()

@@ -81,7 +81,13 @@ namespace Microsoft.Ink
         public InkPicture()
         {
             this.selection = this.ink.CreateStrokes();
+            this.ink.InkDeleted += this.OnInkDeleted;
             this.DoubleBuffered = true;
+        }
+
+        private void OnInkDeleted(object sender, EventArgs e)
+        {
+            this.Invalidate();
         }
 
         public Ink Ink
@@ -90,6 +96,7 @@ namespace Microsoft.Ink
             set
             {
                 ink = value;
+                ink.InkDeleted += this.OnInkDeleted;
                 selection = ink.CreateStrokes();
                 this.Invalidate();
             }
