@@ -95,6 +95,7 @@ namespace Microsoft.Ink
             get { return ink; }
             set
             {
+                ink.InkDeleted -= this.OnInkDeleted;
                 ink = value;
                 ink.InkDeleted += this.OnInkDeleted;
                 selection = ink.CreateStrokes();
