@@ -41,6 +41,27 @@ namespace BrireNo.Tests
         }
 
         [Fact]
+        public void ResizeFromTheLeftEdgeKeepsTheNewPlace()
+        {
+            Start();
+            HusenForm form = NewNote().HusenForm;
+            Settle();
+            form.Location = new Point(300, 100);
+            int y = form.Top + form.Height / 2;
+            Cursor.Position = new Point(form.Left + 1, y);
+            form.execMouseMove(MouseButtons.None, 1, y - form.Top);
+            form.PublicMouseDown(form, new MouseEventArgs(MouseButtons.Left, 1, 1, y - form.Top, 0));
+            Cursor.Position = new Point(form.Left - 80, y);
+            form.execMouseMove(MouseButtons.Left, -79, y - form.Top);
+            int left = form.Left;
+            form.execMouseUp(MouseButtons.Left, -79, y - form.Top);
+
+            Start();
+
+            Assert.Equal(left, BrireNoConfigData.RootHusen.ChildHusen.Single().HusenForm.Left);
+        }
+
+        [Fact]
         public void SnapPushesTheNoteBelowEveryNoteItOverlaps()
         {
             Start();

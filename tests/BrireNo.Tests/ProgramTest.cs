@@ -18,6 +18,8 @@ namespace BrireNo.Tests
 
         protected ProgramTest()
         {
+            // Every test starts from the default settings, whatever the one before it changed.
+            typeof(BrireNoConfigData).TypeInitializer.Invoke(null, null);
             Properties.Settings.Default.Upgraded = true;
             Properties.Settings.Default.DataDir = dir + "\\";
         }

@@ -25,6 +25,23 @@ namespace BrireNo.Tests
         }
 
         [Fact]
+        public void ShowAllBringsBackNotesHiddenForNow()
+        {
+            Start();
+            HusenData a = NewNote(), b = NewNote();
+            Settle();
+
+            Call(tray, "HiddenAllHusenToolStripMenuItem_Click");
+            Settle();
+            Assert.False(a.HusenForm.Visible || b.HusenForm.Visible);
+            Call(tray, "OpenAllHusenToolStripMenuItem_Click");
+            Settle();
+
+            Assert.True(a.HusenForm.Visible && b.HusenForm.Visible);
+            Assert.Equal(a.Opacity, a.HusenForm.Opacity);
+        }
+
+        [Fact]
         public void ListWindowListsTheNotes()
         {
             Start();

@@ -491,9 +491,10 @@ namespace BrireNo.classes
                 // 開く
                 husenForm = new HusenForm(this);
             }
-            else if (husenOpen == false)
+            else
             {
                 // 閉じていて描いている付箋
+                // (or, in high-performance mode, an open note whose form is hidden for now)
                 // フラグをたてて
                 husenOpen = true;
                 // 非同期でXMLを保存
@@ -607,9 +608,10 @@ namespace BrireNo.classes
                 // 開く
                 husenForm = new HusenForm(this, x, y);
             }
-            else if (husenOpen == false)
+            else
             {
                 // 閉じていて描いている付箋
+                // (or, in high-performance mode, an open note whose form is hidden for now)
                 // フラグをたてて
                 husenOpen = true;
                 // XMLを保存

@@ -530,7 +530,9 @@ namespace BrireNo.forms
 
         /// <summary>
         /// Ends a resize by rounding the client size down to the grid. With grid 16, a width of 130
-        /// becomes 128. The resize mode is cleared first so mouse moves stop resizing.
+        /// becomes 128. The resize mode is cleared first so mouse moves stop resizing. A resize
+        /// from the left or top edge moves the form too, so its place is recorded as at the end of
+        /// a move.
         /// </summary>
         private void HusenResizeEnd()
         {
@@ -541,11 +543,10 @@ namespace BrireNo.forms
                 (ClientSize.Width / husenGridSize) * husenGridSize,
                 (ClientSize.Height / husenGridSize) * husenGridSize);
             ClientSize = size;
-            if (!husenData.HusenSize.Equals(ClientSize))
-            {
-                husenData.HusenSize = ClientSize;
-                husenData.SaveXML();
-            }
+            husenData.HusenAbsolutePoint.AddPoint(Location);
+            husenData.HusenRelativePoint.AddPoint(husenData.calculateRelativePoint());
+            husenData.HusenSize = ClientSize;
+            husenData.SaveXML();
         }
 
         private void HusenForm_ResizeEnd(object sender, System.EventArgs e)
