@@ -55,20 +55,31 @@ namespace BrireNo.Tests
         }
 
         /// <summary>
-        /// Answers the next file dialog as a user would: types the file name and presses its button.
+        /// Answers the next modal dialog, once it is open, as a user would.
         /// </summary>
-        protected static void AnswerFileDialog(string file)
+        protected static void AnswerDialog(Action<Form> answer)
         {
-            EventHandler answer = null;
-            answer = (s, e) =>
+            EventHandler idle = null;
+            idle = (s, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
                 if (dialog == null) return;
-                Application.Idle -= answer;
+                Application.Idle -= idle;
+                answer(dialog);
+            };
+            Application.Idle += idle;
+        }
+
+        /// <summary>
+        /// Answers the next file dialog: types the file name and presses its button.
+        /// </summary>
+        protected static void AnswerFileDialog(string file)
+        {
+            AnswerDialog(dialog =>
+            {
                 dialog.ActiveControl.Text = file;
                 ((Button)dialog.AcceptButton).PerformClick();
-            };
-            Application.Idle += answer;
+            });
         }
 
         private void Stop()
