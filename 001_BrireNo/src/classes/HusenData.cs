@@ -491,7 +491,7 @@ namespace BrireNo.classes
                 // 開く
                 husenForm = new HusenForm(this);
             }
-            else
+            else if (husenOpen == false || husenForm.Visible == false)
             {
                 // 閉じていて描いている付箋
                 // (or, in high-performance mode, an open note whose form is hidden for now)
@@ -608,7 +608,7 @@ namespace BrireNo.classes
                 // 開く
                 husenForm = new HusenForm(this, x, y);
             }
-            else
+            else if (husenOpen == false || husenForm.Visible == false)
             {
                 // 閉じていて描いている付箋
                 // (or, in high-performance mode, an open note whose form is hidden for now)
