@@ -44,9 +44,9 @@ namespace BrireNo.Tests
             return BrireNoConfigData.RootHusen.makeChildHusen(BrireNoConfigData.getNextHusenKey(), false, false);
         }
 
-        protected static void Call(object target, string handler)
+        protected static void Call(object target, string handler, object sender = null, EventArgs e = null)
         {
-            target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { null, EventArgs.Empty });
+            target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { sender, e ?? EventArgs.Empty });
         }
 
         protected static T Find<T>(Form form, string name) where T : Control

@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BrireNo.classes;
 using BrireNo.forms;
@@ -55,6 +57,88 @@ namespace BrireNo.Tests
         }
 
         [Fact]
+        public void CalendarBoldsTheDueDatesAndListsTheNotesOfThePickedDay()
+        {
+            Start();
+            HusenData dentist = NewNote(), exam = NewNote(), party = NewNote();
+            dentist.Title = "Dentist";
+            dentist.FixDate = new DateTime(2030, 5, 3, 10, 15, 0);
+            exam.Title = "Exam";
+            exam.FixDate = new DateTime(2030, 5, 3, 14, 0, 0);
+            party.Title = "Party";
+            party.FixDate = new DateTime(2030, 5, 20, 19, 30, 0);
+
+            Call(tray, "ShowCalendarToolStripMenuItem_Click");
+            using (CalenderForm calendar = tray.calendarForm)
+            {
+                MonthCalendar month = Find<MonthCalendar>(calendar, "HusenMonthCalendar");
+                Call(calendar, "GoogleMonthCalendar_DateSelected", month, new DateRangeEventArgs(new DateTime(2030, 5, 3), new DateTime(2030, 5, 3)));
+
+                Assert.Equal(new[] { dentist.FixDate, exam.FixDate, party.FixDate }, month.BoldedDates.Where(d => d > DateTime.MinValue).OrderBy(d => d));
+                Assert.Equal("10:15 Dentist\r\n14:00 Exam", Find<TextBox>(calendar, "SchejuleListTextBox").Text);
+            }
+        }
+
+        [Fact]
+        public void NoteListMenuListsAChildUnderItsParentAndClosesAnOpenNote()
+        {
+            Start();
+            HusenData parent = NewNote();
+            HusenData child = parent.makeChildHusen(BrireNoConfigData.getNextHusenKey(), false, false);
+            Settle();
+
+            OpenMenu();
+            ToolStripMenuItem list = Item<ToolStripMenuItem>("HusenListToolStripMenuItem");
+            Assert.Null(list.DropDownItems[child.Key.ToString()]);
+            ((ToolStripMenuItem)list.DropDownItems[parent.Key.ToString()]).DropDownItems[child.Key.ToString()].PerformClick();
+            Settle();
+            Start();
+
+            Assert.False(BrireNoConfigData.getHusenDataByKey(child.Key).HusenOpen);
+            Assert.True(BrireNoConfigData.getHusenDataByKey(parent.Key).HusenOpen);
+        }
+
+        [Fact]
+        public void SearchesOpenTheMatchesAndDimTheOtherOpenNotes()
+        {
+            Start();
+            HusenData starred = NewNote(), tagged = NewNote(), written = NewNote(), other = NewNote();
+            HusenData[] notes = { starred, tagged, written, other };
+            starred.Star = true;
+            tagged.addTag("work");
+            new HusenExData(written) { ContentText = new RichTextBox { Text = "Buy milk" }.Rtf }.SaveXML();
+            foreach (HusenData note in new[] { starred, tagged, written }) note.CloseHusenForm();
+            Settle();
+            ToolStripComboBox box = Item<ToolStripComboBox>("SearchToolStripComboBox");
+
+            Assert.Equal(new[] { other }, Dimmed(notes, () => Call(tray, "SearchStarToolStripMenuItem_Click")));
+            OpenMenu();
+            box.SelectedItem = "work";
+            Assert.Equal(new[] { starred, other }, Dimmed(notes, () => Call(tray, "SearchToolStripComboBox_DropDownClosed", box)));
+            box.Text = "milk";
+            Assert.Equal(new[] { starred, tagged, other }, Dimmed(notes, () => Call(tray, "SearchToolStripComboBox_KeyDown", box, new KeyEventArgs(Keys.Enter))));
+
+            Assert.All(notes, note => Assert.True(note.HusenOpen));
+        }
+
+        [Fact]
+        public void PastThePageCapNoNoteIsMadeAndTheNoticeIsShown()
+        {
+            Start();
+            for (int i = 0; i < BrireNoConfigData.MaxPageCount; i++) NewNote();
+            string[] files = Directory.GetFiles(dir);
+            string notice = null;
+            AnswerDialog(dialog => { notice = dialog.Text; dialog.Close(); });
+            tray.FormClosing += (s, e) => e.Cancel = e.CloseReason == CloseReason.ApplicationExitCall;
+
+            Call(tray, "BrireNoNotifyIcon_DoubleClick");
+
+            Assert.Equal("太郎君の付箋", notice);
+            Assert.Equal(BrireNoConfigData.MaxPageCount, BrireNoConfigData.RootHusen.ChildHusen.Count);
+            Assert.Equal(files.OrderBy(f => f), Directory.GetFiles(dir).OrderBy(f => f));
+        }
+
+        [Fact]
         public void TrayDoubleClickSetToNoneDoesNothing()
         {
             Start();
@@ -64,6 +148,33 @@ namespace BrireNo.Tests
 
             Assert.Null(tray.configForm);
             Assert.Empty(BrireNoConfigData.RootHusen.ChildHusen);
+        }
+
+        private void OpenMenu()
+        {
+            Call(tray, "BrireNoNotifyIcon_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        }
+
+        private T Item<T>(string name)
+        {
+            return (T)typeof(HusenTrayForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tray);
+        }
+
+        /// <summary>
+        /// Runs a search and gives the notes that were dimmed while its result box was open. The
+        /// matches' full opacity is not checked: the fade-in that opening them starts races it.
+        /// </summary>
+        private HusenData[] Dimmed(HusenData[] notes, Action search)
+        {
+            HusenData[] dimmed = null;
+            AnswerDialog(dialog =>
+            {
+                dimmed = notes.Where(note => note.HusenForm.Opacity == 0.15).ToArray();
+                dialog.Close();
+            });
+            search();
+            Settle();
+            return dimmed;
         }
     }
 }
