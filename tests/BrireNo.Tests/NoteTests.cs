@@ -161,7 +161,7 @@ namespace BrireNo.Tests
             edit.Close();
             string file = Path.Combine(dir, "plan.txt");
             AnswerDialog(dialog => ((Button)dialog.AcceptButton).PerformClick());
-            Call(note.HusenForm, "HusenForm_DragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
+            Call(note.HusenForm, "HusenForm_DragDrop", null, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
 
             Start();
 
