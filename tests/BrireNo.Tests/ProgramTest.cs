@@ -44,9 +44,9 @@ namespace BrireNo.Tests
             return BrireNoConfigData.RootHusen.makeChildHusen(BrireNoConfigData.getNextHusenKey(), false, false);
         }
 
-        protected static void Call(object target, string handler)
+        protected static void Call(object target, string handler, EventArgs e = null)
         {
-            target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { null, EventArgs.Empty });
+            target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { null, e ?? EventArgs.Empty });
         }
 
         protected static T Find<T>(Form form, string name) where T : Control
@@ -84,6 +84,7 @@ namespace BrireNo.Tests
 
         private void Stop()
         {
+            foreach (HusenEditForm edit in Application.OpenForms.OfType<HusenEditForm>().ToList()) edit.Close();
             foreach (HusenData husen in BrireNoConfigData.HusenList.Where(h => h.HusenForm != null).ToList()) husen.HusenForm.Dispose();
             BrireNoConfigData.HusenList.Clear();
             if (tray != null) tray.Dispose();
