@@ -84,6 +84,7 @@ namespace BrireNo.Tests
 
         private void Stop()
         {
+            foreach (HusenEditForm edit in Application.OpenForms.OfType<HusenEditForm>().ToList()) edit.Close();
             foreach (HusenData husen in BrireNoConfigData.HusenList.Where(h => h.HusenForm != null).ToList()) husen.HusenForm.Dispose();
             BrireNoConfigData.HusenList.Clear();
             if (tray != null) tray.Dispose();
