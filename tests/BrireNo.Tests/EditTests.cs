@@ -135,7 +135,7 @@ namespace BrireNo.Tests
             Start();
             Call(tray, "BrireNoContextMenuStrip_Opening", null, new CancelEventArgs());
 
-            ToolStripComboBox list = (ToolStripComboBox)typeof(HusenTrayForm).GetField("SearchToolStripComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tray);
+            ToolStripComboBox list = Field<ToolStripComboBox>(tray, "SearchToolStripComboBox");
             Assert.Equal(new[] { "home", "work" }, BrireNoConfigData.getHusenDataByKey(key).Tag.OrderBy(t => t));
             Assert.Equal(new[] { "home", "spare", "work" }, list.Items.Cast<string>().OrderBy(t => t));
         }

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BrireNo.classes;
 using BrireNo.forms;
@@ -98,7 +97,7 @@ namespace BrireNo.Tests
             SplitContainer split = Find<SplitContainer>(form, "HusenSplitContainer");
             Bitmap drawn = (Bitmap)split.Panel2.BackgroundImage;
             Assert.Equal(Pixels(CommonFunction.ConvertRichText2Image(@"{\rtf1 Due " + note.FixDate.ToLongDateString() + @"\par}", drawn.Size)), Pixels(drawn));
-            ToolTip toolTip = (ToolTip)typeof(HusenForm).GetField("HusenToolTip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            ToolTip toolTip = Field<ToolTip>(form, "HusenToolTip");
             Assert.Equal("付箋に設定されているタグ:work home ", toolTip.GetToolTip(split.Panel1));
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BrireNo.classes;
 using BrireNo.forms;
@@ -88,7 +87,7 @@ namespace BrireNo.Tests
             Settle();
 
             OpenMenu();
-            ToolStripMenuItem list = Item<ToolStripMenuItem>("HusenListToolStripMenuItem");
+            ToolStripMenuItem list = Field<ToolStripMenuItem>(tray, "HusenListToolStripMenuItem");
             Assert.Null(list.DropDownItems[child.Key.ToString()]);
             ((ToolStripMenuItem)list.DropDownItems[parent.Key.ToString()]).DropDownItems[child.Key.ToString()].PerformClick();
             Settle();
@@ -109,7 +108,7 @@ namespace BrireNo.Tests
             new HusenExData(written) { ContentText = new RichTextBox { Text = "Buy milk" }.Rtf }.SaveXML();
             written.CloseHusenForm();
             Settle();
-            ToolStripComboBox box = Item<ToolStripComboBox>("SearchToolStripComboBox");
+            ToolStripComboBox box = Field<ToolStripComboBox>(tray, "SearchToolStripComboBox");
 
             Assert.Equal(new[] { 1, 0.15, 0.15 }, Opacities(shown, () => Call(tray, "SearchStarToolStripMenuItem_Click")));
             OpenMenu();
@@ -154,11 +153,6 @@ namespace BrireNo.Tests
         private void OpenMenu()
         {
             Call(tray, "BrireNoNotifyIcon_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-        }
-
-        private T Item<T>(string name)
-        {
-            return (T)typeof(HusenTrayForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tray);
         }
 
         /// <summary>
