@@ -22,12 +22,12 @@ namespace WellaTro
         ////// <summary>
         /// Constant to hold the default query feed location
         /// </summary>
-        private const string QUERY_FEED_URI = "http://www.google.com/calendar/feeds/default/private/full";
+        private const string QUERY_FEED_URI = "https://www.google.com/calendar/feeds/default/private/full";
 
         /// <summary>
         /// Constant to hold the calendar list feed location
         /// </summary>
-        private const string CALENDAR_LIST_FEED_URI = "http://www.google.com/calendar/feeds/default/owncalendars/full";
+        private const string CALENDAR_LIST_FEED_URI = "https://www.google.com/calendar/feeds/default/owncalendars/full";
 
         /// <summary>
         /// The instance of the CalendarService used to make queries against google.

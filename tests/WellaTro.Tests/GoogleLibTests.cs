@@ -44,6 +44,7 @@ namespace WellaTro.Tests
         public void StaticCreateAndUpdateEvent_StoreTheEvent()
         {
             string uri = GoogleLib.CreateEvent(User, Password, "\r\nShopping\r\nMilk", new DateTime(2024, 5, 1, 10, 0, 0), false);
+            Assert.StartsWith("https://", uri);
             Assert.Equal(uri, GoogleLib.UpdateEvent(User, Password, "Shopping\r\nBread", new DateTime(2024, 5, 2, 10, 0, 0), true, uri));
 
             GoogleLib g = Read(uri);

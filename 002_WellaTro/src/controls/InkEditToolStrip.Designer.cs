@@ -87,6 +87,11 @@ namespace WellaTro.controls
         protected override void Dispose(bool disposing)
         {
             this.targetInkEdit = null;
+            if (disposing)
+            {
+                PenColorDialog.Dispose();
+                NoteFontDialog.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -45,8 +45,8 @@ namespace WellaTro.controls
         }
 
         /// <summary>
-        /// Only drops the references to the targets. It does not dispose them, so the caller keeps
-        /// ownership of the ink controls.
+        /// Drops the references to the targets and disposes the colour dialog. It does not dispose
+        /// the targets, so the caller keeps ownership of the ink controls.
         /// </summary>
         protected override void Dispose( bool disposing)
         {
@@ -54,6 +54,10 @@ namespace WellaTro.controls
 #if WPF
             this.targetInkCanvas = null;
 #endif
+            if (disposing)
+            {
+                this.PenColorDialog.Dispose();
+            }
             base.Dispose(disposing);
         }
 
