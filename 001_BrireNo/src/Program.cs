@@ -53,12 +53,12 @@ namespace BrireNo
     class CustomExceptionHandler
     {
         /// <summary>
-        /// Unhandled UI-thread exceptions are only traced, so the application keeps running
-        /// afterwards.
+        /// Unhandled UI-thread exceptions are only traced, with their details, so the application
+        /// keeps running afterwards.
         /// </summary>
         public void OnThreadException(object sender, System.Threading.ThreadExceptionEventArgs t)
         {
-            CommonFunction.TraceLog("OnThreadException発生");
+            CommonFunction.TraceLog("OnThreadException発生" + t.Exception);
         }
     }
 }

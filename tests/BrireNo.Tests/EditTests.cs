@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -69,6 +70,18 @@ namespace BrireNo.Tests
             Start();
             HusenData parent = NewNote();
             parent.EditHusen();
+            // A file that is not an image is refused with a message.
+            string notImage = Path.Combine(dir, "photo.png");
+            File.WriteAllText(notImage, "not an image");
+            string refused = null;
+            AnswerDialog(dialog =>
+            {
+                AnswerDialog(box => { refused = box.Text; box.Close(); });
+                dialog.ActiveControl.Text = notImage;
+                ((Button)dialog.AcceptButton).PerformClick();
+            });
+            Call(EditWindow(), "SelectBackGroundImageButton_Click");
+            Assert.Equal("扱えないファイルです", refused);
             PickColour(EditWindow(), 3);
             Find<Button>(EditWindow(), "RegistButton").PerformClick();
             HusenEditForm edit = OpenEditForm(parent);

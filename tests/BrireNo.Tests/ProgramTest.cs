@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -14,6 +15,7 @@ namespace BrireNo.Tests
     public abstract class ProgramTest : IDisposable
     {
         protected readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        private readonly CultureInfo culture = CultureInfo.CurrentCulture;
         protected HusenTrayForm tray;
 
         protected ProgramTest()
@@ -60,9 +62,10 @@ namespace BrireNo.Tests
         }
 
         /// <summary>
-        /// Answers the next modal dialog, once it is open, as a user would.
+        /// Answers the next modal dialog, once it is open, as a user would. The handler it returns
+        /// takes the answer back where no dialog may come.
         /// </summary>
-        protected static void AnswerDialog(Action<Form> answer)
+        protected static EventHandler AnswerDialog(Action<Form> answer)
         {
             EventHandler idle = null;
             idle = (s, e) =>
@@ -73,6 +76,7 @@ namespace BrireNo.Tests
                 answer(dialog);
             };
             Application.Idle += idle;
+            return idle;
         }
 
         /// <summary>
@@ -98,6 +102,7 @@ namespace BrireNo.Tests
         public void Dispose()
         {
             Stop();
+            CultureInfo.CurrentCulture = culture;
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
         }
     }

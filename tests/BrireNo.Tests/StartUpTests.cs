@@ -1,4 +1,8 @@
+using System;
+using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using BrireNo.classes;
 using Xunit;
 
@@ -19,6 +23,19 @@ namespace BrireNo.Tests
             Assert.Equal(new[] { 1, 2 }, new[] { parent.Key, child.Key });
             Assert.Same(parent, child.ParentHusen);
             Assert.NotNull(child.HusenForm);
+
+            // A child whose file is missing starts empty under its own key, and the root's file
+            // is kept; a comma-decimal culture reads the saved opacity as written.
+            File.Delete(Path.Combine(dir, "pg2dat.dat"));
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            EventHandler failure = AnswerDialog(dialog => dialog.Close());
+            Start();
+            Application.Idle -= failure;
+            Start();
+
+            parent = BrireNoConfigData.RootHusen.ChildHusen.Single();
+            Assert.Equal(2, parent.ChildHusen.Single().Key);
+            Assert.Equal(0.9, parent.Opacity);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -51,7 +52,15 @@ namespace BrireNo.Tests
 
             using (HusenListForm list = new HusenListForm())
             {
-                Assert.Equal(2, Find<DataGridView>(list, "HusenListDataGridView").Rows.Count);
+                DataGridView grid = Find<DataGridView>(list, "HusenListDataGridView");
+                Assert.Equal(2, grid.Rows.Count);
+
+                // With no tags made yet, a checked note still opens the tag panel.
+                ((HusenData)grid.Rows[0].DataBoundItem).Select = true;
+                EventHandler warning = AnswerDialog(dialog => dialog.Close());
+                Call(list, "TagSetToolStripButton_Click");
+                Application.Idle -= warning;
+                Assert.False(Find<ToolStripContainer>(list, "HusenListToolStripContainer").Enabled);
             }
         }
 
@@ -61,11 +70,13 @@ namespace BrireNo.Tests
             Start();
             HusenData dentist = NewNote(), exam = NewNote(), party = NewNote();
             dentist.Title = "Dentist";
-            dentist.FixDate = new DateTime(2030, 5, 3, 10, 15, 0);
+            dentist.FixDate = new DateTime(2030, 5, 3, 9, 15, 0);
             exam.Title = "Exam";
             exam.FixDate = new DateTime(2030, 5, 3, 14, 0, 0);
             party.Title = "Party";
             party.FixDate = new DateTime(2030, 5, 20, 19, 30, 0);
+            // Its long time has no leading zero: 9:15:00.
+            CultureInfo.CurrentCulture = new CultureInfo("ja-JP");
 
             Call(tray, "ShowCalendarToolStripMenuItem_Click");
             using (CalenderForm calendar = tray.calendarForm)
@@ -74,7 +85,7 @@ namespace BrireNo.Tests
                 Call(calendar, "GoogleMonthCalendar_DateSelected", month, new DateRangeEventArgs(new DateTime(2030, 5, 3), new DateTime(2030, 5, 3)));
 
                 Assert.Equal(new[] { dentist.FixDate, exam.FixDate, party.FixDate }, month.BoldedDates.Where(d => d > DateTime.MinValue).OrderBy(d => d));
-                Assert.Equal("10:15 Dentist\r\n14:00 Exam", Find<TextBox>(calendar, "SchejuleListTextBox").Text);
+                Assert.Equal("09:15 Dentist\r\n14:00 Exam", Find<TextBox>(calendar, "SchejuleListTextBox").Text);
             }
         }
 

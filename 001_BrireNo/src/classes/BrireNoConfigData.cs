@@ -892,7 +892,7 @@ namespace BrireNo.classes
                                         BrireNoConfigData.DoBackup = Convert.ToInt32(xml.ReadString());
                                         break;
                                     case "husenOpacity":
-                                        BrireNoConfigData.husenOpacity = Convert.ToDouble(xml.ReadString());
+                                        BrireNoConfigData.husenOpacity = XmlConvert.ToDouble(xml.ReadString());
                                         break;
                                     case "soundOn":
                                         BrireNoConfigData.soundOn = Convert.ToBoolean(xml.ReadString());

@@ -275,7 +275,9 @@ namespace BrireNo.classes
                 rtbTemp.SelectedText = to;
             }
 
-            return rtbTemp.Rtf;
+            string replaced = rtbTemp.Rtf;
+            rtbTemp.Dispose();
+            return replaced;
         }
 
         /// <summary>
@@ -407,6 +409,8 @@ namespace BrireNo.classes
             }
             #endregion
             g.Dispose();
+            brush.Dispose();
+            rtbBmp.Dispose();
 
             return bmp;
         }
@@ -550,6 +554,9 @@ namespace BrireNo.classes
             }
             #endregion
             g.Dispose();
+            brush.Dispose();
+            rtbBmp.Dispose();
+            bmp.Dispose();
 
             return new Size(x + 10, y + 10);
         }

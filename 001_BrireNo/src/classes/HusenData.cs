@@ -1096,7 +1096,11 @@ namespace BrireNo.classes
             string filepath;
             if (targetKey == -1) filepath = BrireNoConfigData.DataDir + "Trash.dat";
             else filepath = BrireNoConfigData.DataDir + "pg" + targetKey + "dat.dat";   
-            if (!File.Exists(filepath)) SaveXML();
+            if (!File.Exists(filepath))
+            {
+                key = targetKey;
+                SaveXML();
+            }
             XmlTextReader xtr = null;
             MemoryStream ms = null;
             try
@@ -1123,7 +1127,7 @@ namespace BrireNo.classes
                             // Goes through the property setter, which stores the value even for
                             // key 0 or -1. The getter still reports those as closed.
                             case "HusenOpen": HusenOpen = Convert.ToBoolean(xtr.ReadString()); break;
-                            case "HusenOpacity": Opacity = Convert.ToDouble(xtr.ReadString()); break;
+                            case "HusenOpacity": Opacity = XmlConvert.ToDouble(xtr.ReadString()); break;
                             case "HusenTopMost": TopMost = Convert.ToBoolean(xtr.ReadString()); break;
                             case "tag": addTag(xtr.ReadString()); break;
                             // The position is stored under the monitor size it was saved for.
@@ -1255,7 +1259,7 @@ namespace BrireNo.classes
                             case "version": version = xtr.ReadString(); break;
                             case "title": Title = xtr.ReadString(); break;
                             case "star": Star = Convert.ToBoolean(xtr.ReadString()); break;
-                            case "HusenOpacity": Opacity = Convert.ToDouble(xtr.ReadString()); break;
+                            case "HusenOpacity": Opacity = XmlConvert.ToDouble(xtr.ReadString()); break;
                             case "HusenTopMost": TopMost = Convert.ToBoolean(xtr.ReadString()); break;
                             case "tag": addTag(xtr.ReadString()); break;
                             case "HusenStyle":

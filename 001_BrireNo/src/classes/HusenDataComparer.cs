@@ -85,11 +85,15 @@ namespace BrireNo.classes
             object valueX = propertyInfoX.GetValue(x, null);
             object valueY = propertyInfoY.GetValue(y, null);
             IComparable comparableX = valueX as IComparable;
-            // If the value is null or not IComparable the pair counts as equal, so the sort
-            // direction has no effect on it.
+            // A null sorts before a value, as CompareTo(null) has it. Two nulls, or values that are
+            // not IComparable, count as equal, so the sort direction has no effect on them.
             if (comparableX != null)
             {
                 return comparableX.CompareTo(valueY) * (this.sortOrder ? 1 : -1);
+            }
+            if (valueX == null && valueY is IComparable)
+            {
+                return -1 * (this.sortOrder ? 1 : -1);
             }
 
             return 0;

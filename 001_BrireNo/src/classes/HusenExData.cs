@@ -239,6 +239,7 @@ namespace BrireNo.classes {
 					matchProbability = true;
 				}
 			}
+			rtb.Dispose();
 			if (matchProbability) return MatchKeyword.ContentText;
 			
 			//ペン入力の解析
@@ -276,6 +277,7 @@ namespace BrireNo.classes {
 				// recognition returns null.
 				inkcnvert.Load(this.contentInk);
 				contentConvertedText = TabletPcLib.InkToText(inkcnvert);
+				inkcnvert.Dispose();
 
 				if (contentConvertedText == null) {
 					contentConvertedText = "";
@@ -469,6 +471,7 @@ namespace BrireNo.classes {
 
 								MemoryStream ms = new MemoryStream();
 								ms.Write(buffBI, 0, buffBI.Length);
+								ms.Position = 0;
 
 								this.backImage = new Bitmap(ms);
 								break;

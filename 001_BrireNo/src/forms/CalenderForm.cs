@@ -52,8 +52,9 @@ namespace BrireNo.forms
                 {
                     backList[i++] = husenData.FixDate;
                     // The running counter is appended so two notes at the same time of day still
-                    // get distinct keys; the list is ordered by that string, not by full date.
-                    this.schjuleList.Add(husenData.FixDate.ToLongTimeString() + i, husenData);
+                    // get distinct keys; the list is ordered by that string, the time of day in
+                    // 24-hour digits, not by full date.
+                    this.schjuleList.Add(husenData.FixDate.ToString("HH:mm:ss") + i, husenData);
                 }
             }
 

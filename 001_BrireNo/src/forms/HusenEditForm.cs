@@ -226,9 +226,10 @@ namespace BrireNo.forms
 		{
 			if (this.ImageSelectOpenFileDialog.ShowDialog() == DialogResult.OK)
 			{
+				Stream stream = null;
 				try
 				{
-					Stream stream = this.ImageSelectOpenFileDialog.OpenFile();
+					stream = this.ImageSelectOpenFileDialog.OpenFile();
 					if (stream != null)
 					{
 						// The image is copied into a new Bitmap so the file stream can be closed;
@@ -247,8 +248,9 @@ namespace BrireNo.forms
 						this.SetContentPanelImage();
 					}
 				}
-				catch (OutOfMemoryException)
+				catch (Exception ex) when (ex is OutOfMemoryException || ex is ArgumentException)
 				{
+					if (stream != null) stream.Close();
 					MessageBox.Show("扱えないファイルです。画像ファイルを選択してください。", "扱えないファイルです", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					this.PreviewPanel.BackgroundImage = null;
 				}

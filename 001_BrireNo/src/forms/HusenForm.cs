@@ -518,8 +518,10 @@ namespace BrireNo.forms
             if (rtb.Text.Length > 0)
             {
                 Clipboard.SetText(rtb.Text);
+                rtb.Dispose();
                 return;
             }
+            rtb.Dispose();
             if (husenData.InkTextEx.Length > 0)
             {
                 Clipboard.SetText(husenData.InkTextEx);
@@ -1678,11 +1680,13 @@ namespace BrireNo.forms
             {
                 // A custom background is cloned, so disposing this form's image later does not
                 // touch the stored one.
+                if (BackgroundImage != null) BackgroundImage.Dispose();
                 BackgroundImage = (Image)target.BackImage.Clone();
                 BackgroundImageLayout = target.BackImageLayout;
             }
             else if (BrireNoConfigData.UseGraditionHusen)
             {
+                if (BackgroundImage != null) BackgroundImage.Dispose();
                 BackgroundImage = (Image)Resources.graditionBackImage.Clone();
                 BackgroundImageLayout = ImageLayout.Stretch;
             }
@@ -1738,6 +1742,7 @@ namespace BrireNo.forms
                 richTextBox.Rtf = CommonFunction.getFixDateConvertString(target.ContentText, husenData.FixDate);
                 System.Drawing.Size size = CommonFunction.GetRichTextSize(richTextBox.Rtf);
                 this.HusenSplitContainer.Panel2.BackgroundImage = CommonFunction.ConvertRichText2Image(richTextBox.Rtf, size);
+                richTextBox.Dispose();
             }
             base.TopMost = this.husenData.TopMost;
             this.TopMostToolStripMenuItem.Checked = this.husenData.TopMost;
@@ -1833,6 +1838,7 @@ namespace BrireNo.forms
             {
                 this.components.Dispose();
             }
+            SystemEvents.DisplaySettingsChanged -= new System.EventHandler(this.displaySettingsChanged);
             base.Dispose(disposing);
         }
 

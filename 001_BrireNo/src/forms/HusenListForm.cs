@@ -101,10 +101,9 @@ namespace BrireNo.forms
                 }
             }
 
-            // selectedCount is recounted for each tag, so this is the count from the last tag. If
-            // the tag box is empty, the loop never runs and the result is false even when notes
-            // are checked. Only rows still in the grid are counted.
-            return(selectedCount != 0);
+            // Whether any row still in the grid is checked, also when the tag box is empty and
+            // the loop above never runs.
+            return HusenListDataGridView.Rows.Cast<DataGridViewRow>().Any(row => ((HusenData)row.DataBoundItem).Select);
         }
 
         /// <summary>

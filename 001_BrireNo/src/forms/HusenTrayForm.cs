@@ -689,6 +689,8 @@ namespace BrireNo.forms
                         exFolder.ContentText = richTextBox.Rtf;
                         exFolder.SaveXML();
                         exFolder.Dispose();
+                        richTextBox.Dispose();
+                        font.Dispose();
 
                         importfolder.Title = DateTime.Now + "にインポートされました";
                         // Only the folder is redrawn with its children. The child notes are not
