@@ -108,7 +108,7 @@ namespace BrireNo.forms
         /// </summary>
         private void initHusen()
         {
-            this.Owner = (Form)BrireNoConfigData.husenTrayForm;
+            this.Owner = BrireNoConfigData.husenTrayForm;
             for (int i = 0; i < DefaultConfig.OPACITY_LIST.Length; i++)
             {
                 ToolStripMenuItem item = new ToolStripMenuItem();
