@@ -169,9 +169,9 @@ namespace BrireNo.forms
                 // Formats the current opacity the same way the items were labelled. An item is
                 // ticked only when the strings match exactly, so an opacity that is not in
                 // OPACITY_LIST leaves no item ticked.
-                string str = ((1.0 - husenData.Opacity) * 100) + "%";
+                string currentLabel = ((1.0 - husenData.Opacity) * 100) + "%";
                 ToolStripMenuItem item = (ToolStripMenuItem)OpacityToolStripMenuItem.DropDownItems[i];
-                if (item.Text.Equals(str))
+                if (item.Text.Equals(currentLabel))
                 {
                     item.Checked = true;
                 }
@@ -246,11 +246,10 @@ namespace BrireNo.forms
         /// </summary>
         private void OpacityToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            string text = ((ToolStripMenuItem)sender).Text;
-            string str2 = text.Replace("%", "");
-            double num = 1.0 - (Convert.ToDouble(str2) / 100.0);
-            this.Opacity = num;
-            this.husenData.Opacity = num;
+            string transparency = ((ToolStripMenuItem)sender).Text.Replace("%", "");
+            double opacity = 1.0 - (Convert.ToDouble(transparency) / 100.0);
+            this.Opacity = opacity;
+            this.husenData.Opacity = opacity;
             this.husenData.SaveXML();
         }
 
