@@ -540,10 +540,9 @@ namespace BrireNo.forms
             this.windowResizeMode = WindowResizeDirection.None;
 
             int husenGridSize = BrireNoConfigData.HusenGridSize;
-            System.Drawing.Size size = new System.Drawing.Size(
+            ClientSize = new System.Drawing.Size(
                 (ClientSize.Width / husenGridSize) * husenGridSize,
                 (ClientSize.Height / husenGridSize) * husenGridSize);
-            ClientSize = size;
             husenData.HusenAbsolutePoint.AddPoint(Location);
             husenData.HusenRelativePoint.AddPoint(husenData.calculateRelativePoint());
             husenData.HusenSize = ClientSize;
@@ -683,10 +682,9 @@ namespace BrireNo.forms
 
                     // Rounds the position down to the grid. With grid 16, Left 37 becomes 32.
                     int husenGridSize = BrireNoConfigData.HusenGridSize;
-                    System.Drawing.Point point = new System.Drawing.Point(
+                    Location = new System.Drawing.Point(
                         (Left / husenGridSize) * husenGridSize,
                         (Top / husenGridSize) * husenGridSize);
-                    Location = point;
                     // The absolute and relative positions are both recorded, so either position
                     // mode can restore the note.
                     husenData.HusenAbsolutePoint.AddPoint(Location);
