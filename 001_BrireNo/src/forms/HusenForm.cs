@@ -721,26 +721,26 @@ namespace BrireNo.forms
         {
             for (int i = 0; i < BrireNoConfigData.HusenList.Count; i++)
             {
-                HusenData husenData = BrireNoConfigData.HusenList.ElementAt(i);
+                HusenData other = BrireNoConfigData.HusenList.ElementAt(i);
                 if (!autoFallIn)
                 {
                     break;
                 }
-                if (!(husenData == this.husenData) && husenData.HusenOpen
-                    && !BrireNoConfigData.husenTrayForm.isBatchWaitingHusen(husenData))
+                if (other != this.husenData && other.HusenOpen
+                    && !BrireNoConfigData.husenTrayForm.isBatchWaitingHusen(other))
                 {
                     // Standard rectangle overlap test on the screen bounds of both forms. Touching
                     // edges do not count as overlap.
-                    if (((((husenData.HusenForm.Location.X + husenData.HusenForm.Width) > Location.X)
-                        && (husenData.HusenForm.Location.X < (Location.X + Width)))
-                        && ((husenData.HusenForm.Location.Y + husenData.HusenForm.Height) > Location.Y))
-                        && (husenData.HusenForm.Location.Y < (Location.Y + Height)))
+                    if (((((other.HusenForm.Location.X + other.HusenForm.Width) > Location.X)
+                        && (other.HusenForm.Location.X < (Location.X + Width)))
+                        && ((other.HusenForm.Location.Y + other.HusenForm.Height) > Location.Y))
+                        && (other.HusenForm.Location.Y < (Location.Y + Height)))
                     {
                         // Moves this note to the other note's left edge, just under its bottom
                         // edge.
                         Location = new System.Drawing.Point(
-                            husenData.HusenForm.Location.X,
-                            husenData.HusenForm.Location.Y + husenData.HusenForm.Height);
+                            other.HusenForm.Location.X,
+                            other.HusenForm.Location.Y + other.HusenForm.Height);
                         i = -1;
                     }
                 }
