@@ -1253,7 +1253,7 @@ namespace BrireNo.forms
             this.toolBarButton[location].BackgroundImageLayout = ImageLayout.Zoom;
             this.toolBarButton[location].Cursor = System.Windows.Forms.Cursors.Hand;
             this.toolBarButton[location].Location = new System.Drawing.Point(HusenSplitContainer.Panel1.Width - (location * 16) - 16, 0);
-            this.toolBarButton[location].Size = new System.Drawing.Size(0x10, 0x10);
+            this.toolBarButton[location].Size = new System.Drawing.Size(16, 16);
             this.toolBarButton[location].Anchor = AnchorStyles.Right;
             this.HusenSplitContainer.Panel1.Controls.Add(this.toolBarButton[location]);
             return this.toolBarButton[location];
@@ -1271,7 +1271,7 @@ namespace BrireNo.forms
             this.toolBarButton[location].BackgroundImageLayout = ImageLayout.Zoom;
             this.toolBarButton[location].Cursor = System.Windows.Forms.Cursors.Hand;
             this.toolBarButton[location].Location = new System.Drawing.Point((index * 16) - 16, 0);
-            this.toolBarButton[location].Size = new System.Drawing.Size(0x10, 0x10);
+            this.toolBarButton[location].Size = new System.Drawing.Size(16, 16);
             this.toolBarButton[location].Anchor = AnchorStyles.Left;
             this.HusenSplitContainer.Panel1.Controls.Add(this.toolBarButton[location]);
             return this.toolBarButton[location];
