@@ -1563,10 +1563,10 @@ namespace BrireNo.forms
             }
             if ((this.husenData.Alarm != HusenData.AlarmKind.None) && (this.husenData.Alarm != HusenData.AlarmKind.Once))
             {
-                HusenExData hed = new HusenExData(this.husenData);
-                hed.LoadXML();
-                hed.updateGoogleCalender();
-                hed.Dispose();
+                HusenExData exData = new HusenExData(this.husenData);
+                exData.LoadXML();
+                exData.updateGoogleCalender();
+                exData.Dispose();
             }
             // Acknowledging an alarm leaves the note open and saved, then rebuilds the window with
             // a fresh fade-in.
@@ -1602,8 +1602,8 @@ namespace BrireNo.forms
             this.InkPresenterElementHost = null;
 #endif
 
-            HusenExData target = new HusenExData(husenData);
-            target.LoadXML();
+            HusenExData exData = new HusenExData(husenData);
+            exData.LoadXML();
             this.HusenToolTip.RemoveAll();
             if (this.toolBarButton != null)
             {
@@ -1673,13 +1673,13 @@ namespace BrireNo.forms
             {
                 this.addCalendarButton(location++, index++);
             }
-            if (target.BackImage != null)
+            if (exData.BackImage != null)
             {
                 // A custom background is cloned, so disposing this form's image later does not
                 // touch the stored one.
                 if (BackgroundImage != null) BackgroundImage.Dispose();
-                BackgroundImage = (Image)target.BackImage.Clone();
-                BackgroundImageLayout = target.BackImageLayout;
+                BackgroundImage = (Image)exData.BackImage.Clone();
+                BackgroundImageLayout = exData.BackImageLayout;
             }
             else if (BrireNoConfigData.UseGraditionHusen)
             {
@@ -1695,7 +1695,7 @@ namespace BrireNo.forms
                 }
                 BackgroundImage = null;
             }
-            BackColor = Color.FromArgb(target.Color);
+            BackColor = Color.FromArgb(exData.Color);
             string toolTip;
             if (husenData.TagsListString.Length > 0)
             {
@@ -1707,7 +1707,7 @@ namespace BrireNo.forms
             }
             HusenToolTip.SetToolTip(HusenSplitContainer.Panel1, toolTip);
             Ink ink = new Ink();
-            ink.Load(target.ContentInk);
+            ink.Load(exData.ContentInk);
             // Ink controls are created only when the mode allows ink and there is at least one
             // stroke. Empty ink leaves Panel2 free for the text image.
             if ((this.husenData.DispMode != HusenData.DispModekind.text) && (ink.Strokes.Count > 0))
@@ -1721,7 +1721,7 @@ namespace BrireNo.forms
                 {
 #if WPF
                     this.EnableInkPresenter();
-                    custumInkPresenterControl.SetInk(target.ContentInk);
+                    custumInkPresenterControl.SetInk(exData.ContentInk);
 #endif
                 }
             }
@@ -1736,7 +1736,7 @@ namespace BrireNo.forms
             if (this.husenData.DispMode != HusenData.DispModekind.ink)
             {
                 RichTextBox richTextBox = new RichTextBox();
-                richTextBox.Rtf = CommonFunction.getFixDateConvertString(target.ContentText, husenData.FixDate);
+                richTextBox.Rtf = CommonFunction.getFixDateConvertString(exData.ContentText, husenData.FixDate);
                 System.Drawing.Size size = CommonFunction.GetRichTextSize(richTextBox.Rtf);
                 this.HusenSplitContainer.Panel2.BackgroundImage = CommonFunction.ConvertRichText2Image(richTextBox.Rtf, size);
                 richTextBox.Dispose();
@@ -1780,7 +1780,7 @@ namespace BrireNo.forms
             {
                 ClientSize = this.husenData.HusenSize;
             }
-            target.Dispose();
+            exData.Dispose();
             if (doFadeout && husenData.HusenOpen)
             {
                 this.Opacity = 0.0;
