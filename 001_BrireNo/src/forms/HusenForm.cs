@@ -1808,7 +1808,7 @@ namespace BrireNo.forms
 
         private delegate void HideFormDelegate();
 
-        private void HideFormThread(object obj)
+        private void HideFormThread(object state)
         {
             this.BeginInvoke(new HideFormDelegate(this.HideForm), new object[0]);
         }
