@@ -1741,9 +1741,9 @@ namespace BrireNo.forms
                 this.HusenSplitContainer.Panel2.BackgroundImage = CommonFunction.ConvertRichText2Image(richTextBox.Rtf, size);
                 richTextBox.Dispose();
             }
-            base.TopMost = this.husenData.TopMost;
+            this.TopMost = this.husenData.TopMost;
             this.TopMostToolStripMenuItem.Checked = this.husenData.TopMost;
-            base.FormBorderStyle = this.husenData.HusenStyle;
+            this.FormBorderStyle = this.husenData.HusenStyle;
             this.ShowAlwaysToolStripMenuItem.Checked = this.husenData.ShowAlways;
             this.InkFitToolStripMenuItem.Checked = this.husenData.InkFit;
             this.InkFit();
