@@ -26,14 +26,12 @@ namespace BrireNo.classes
             set
             {
                 // 存在チェック
-                Type type = typeof(HusenData);
-                foreach (PropertyInfo propertyInfo in type.GetProperties())
+                foreach (PropertyInfo propertyInfo in typeof(HusenData).GetProperties())
                 {
-                    string name = propertyInfo.Name;
                     // Only an exact, case-sensitive property name is accepted; image columns and
                     // FullParentKeyString are then mapped to the property that holds their
                     // sortable value.
-                    if (name.CompareTo(value) == 0)
+                    if (propertyInfo.Name.CompareTo(value) == 0)
                     {
                         this.target = value;
 
