@@ -142,9 +142,9 @@ namespace BrireNo.classes {
 				if (this.husenData.IsSameParentStyle) {
 					// Loads the base-style note from disk on every get, so reading this property
 					// costs a decrypt and parse each time.
-					HusenExData pHusenEx = new HusenExData(this.husenData.getBaseStyleHusen());
-					pHusenEx.LoadXML();
-					return pHusenEx.Color;
+					HusenExData baseStyleExData = new HusenExData(this.husenData.getBaseStyleHusen());
+					baseStyleExData.LoadXML();
+					return baseStyleExData.Color;
 				} else {
 					return color;
 				}
@@ -159,9 +159,9 @@ namespace BrireNo.classes {
 			get {
 				//付箋スタイルが一緒の場合親の外観を返す。
 				if (this.husenData.IsSameParentStyle && this.husenData.Key != 0) {
-					HusenExData pHusenEx = new HusenExData(this.husenData.getBaseStyleHusen());
-					pHusenEx.LoadXML();
-					return pHusenEx.BackImage;
+					HusenExData baseStyleExData = new HusenExData(this.husenData.getBaseStyleHusen());
+					baseStyleExData.LoadXML();
+					return baseStyleExData.BackImage;
 				} else {
 					return backImage;
 				}
@@ -176,9 +176,9 @@ namespace BrireNo.classes {
 			get {
 				//付箋スタイルが一緒の場合親の外観を返す。
 				if (this.husenData.IsSameParentStyle && this.husenData.Key != 0) {
-					HusenExData pHusenEx = new HusenExData(this.husenData.getBaseStyleHusen());
-					pHusenEx.LoadXML();
-					return pHusenEx.backImageLayout;
+					HusenExData baseStyleExData = new HusenExData(this.husenData.getBaseStyleHusen());
+					baseStyleExData.LoadXML();
+					return baseStyleExData.backImageLayout;
 				} else {
 					return backImageLayout;
 				}
@@ -218,50 +218,49 @@ namespace BrireNo.classes {
 			// A null or empty keyword returns Error, not Unmatch.
 			if ((keyword == null) || (keyword.Length == 0)) return MatchKeyword.Error;
 
-			bool matchProbability = false;	//区切った全キーワードが含まれていればtrue
+			bool allWordsFound = false;	//区切った全キーワードが含まれていればtrue
 
 			//全半角スペースで区切ってみる。(区切れなくても１つは抜き出してみる。)
-			string[] stWordList = keyword.Replace("　", " ").Split(' ');
-			if (stWordList.Length == 0) return MatchKeyword.Error;
+			string[] words = keyword.Replace("　", " ").Split(' ');
+			if (words.Length == 0) return MatchKeyword.Error;
 
 			//文字の解析
 			RichTextBox rtb = new RichTextBox();
 			rtb.Rtf = contentText;
-			matchProbability = false;
-			foreach (string chKeyword in stWordList) {
+			allWordsFound = false;
+			foreach (string word in words) {
 				// Any missing word ends the loop with false, while a keyword made only of spaces
 				// leaves it false, so it never matches.
-				if ((chKeyword.Length > 0) && (!rtb.Text.Contains(chKeyword))) {
-					matchProbability = false;
+				if ((word.Length > 0) && (!rtb.Text.Contains(word))) {
+					allWordsFound = false;
 					break;
 				}
-				if (chKeyword.Length > 0) {
-					matchProbability = true;
+				if (word.Length > 0) {
+					allWordsFound = true;
 				}
 			}
 			rtb.Dispose();
-			if (matchProbability) return MatchKeyword.ContentText;
+			if (allWordsFound) return MatchKeyword.ContentText;
 			
 			//ペン入力の解析
 			if (!TabletPcLib.IsDefaultRecoInstalled) return MatchKeyword.Unmatch;
 
-			string strConvert = null;
-			strConvert = contentConvertedText;
+			string convertedText = contentConvertedText;
 			
-			if (strConvert != null) {
-				matchProbability = false;
+			if (convertedText != null) {
+				allWordsFound = false;
 
-				foreach (string chKeyword in stWordList) {
-					if ((chKeyword.Length > 0) && (!strConvert.Contains(chKeyword))){
-						matchProbability = false;
+				foreach (string word in words) {
+					if ((word.Length > 0) && (!convertedText.Contains(word))){
+						allWordsFound = false;
 						break;
 					}
 
-					if (chKeyword.Length > 0) {
-						matchProbability = true;
+					if (word.Length > 0) {
+						allWordsFound = true;
 					}
 				}
-				if (matchProbability) return MatchKeyword.ContentInk;
+				if (allWordsFound) return MatchKeyword.ContentInk;
 			}
 			return MatchKeyword.Unmatch;
 		}
@@ -272,12 +271,12 @@ namespace BrireNo.classes {
 		public void InkConvert() {
 			contentConvertedText = "";
 			if (TabletPcLib.IsDefaultRecoInstalled) {
-				Ink inkcnvert = new Ink();
+				Ink ink = new Ink();
 				// Loads the ink into a fresh Ink object; converted text falls back to "" when
 				// recognition returns null.
-				inkcnvert.Load(this.contentInk);
-				contentConvertedText = TabletPcLib.InkToText(inkcnvert);
-				inkcnvert.Dispose();
+				ink.Load(this.contentInk);
+				contentConvertedText = TabletPcLib.InkToText(ink);
+				ink.Dispose();
 
 				if (contentConvertedText == null) {
 					contentConvertedText = "";
@@ -296,103 +295,102 @@ namespace BrireNo.classes {
 			lock (saveLock) {
 				// The file name comes from the note key, e.g. key 12 gives "pgex12dat.dat";
 				// LoadXML builds the same name.
-				string strLocalFile = "pgex" + husenData.Key + "dat.dat";
-				string strProFile = BrireNoConfigData.DataDir + strLocalFile;
-				string strTempFile = strProFile + ".$$$";
-				string strOldFile = strProFile + ".bak";
+				string fileName = "pgex" + husenData.Key + "dat.dat";
+				string filePath = BrireNoConfigData.DataDir + fileName;
+				string tmpPath = filePath + ".$$$";
+				string backPath = filePath + ".bak";
 
 				//バックアップ
-				CommonFunction.BackupFile(strLocalFile, BrireNoConfigData.DataDir, BrireNoConfigData.DataDir + "backup\\");
+				CommonFunction.BackupFile(fileName, BrireNoConfigData.DataDir, BrireNoConfigData.DataDir + "backup\\");
 
 				MemoryStream memStream = new MemoryStream();
-				XmlTextWriter xmlDoc = new XmlTextWriter(memStream, Encoding.UTF8);
-				xmlDoc.WriteStartDocument(true);
-				xmlDoc.WriteStartElement("PageExData");
+				XmlTextWriter writer = new XmlTextWriter(memStream, Encoding.UTF8);
+				writer.WriteStartDocument(true);
+				writer.WriteStartElement("PageExData");
 
-				String strVersion = Application.ProductVersion;
-				xmlDoc.WriteStartElement("version");//バージョン
-					xmlDoc.WriteValue(strVersion);
-				xmlDoc.WriteEndElement();
+				writer.WriteStartElement("version");//バージョン
+					writer.WriteValue(Application.ProductVersion);
+				writer.WriteEndElement();
 
-				xmlDoc.WriteStartElement("makeDate");   //作った日
-					xmlDoc.WriteValue(this.makeDate);
-				xmlDoc.WriteEndElement();
+				writer.WriteStartElement("makeDate");   //作った日
+					writer.WriteValue(this.makeDate);
+				writer.WriteEndElement();
 
-				xmlDoc.WriteStartElement("updateDate"); //更新日
-					xmlDoc.WriteValue(this.updateDate);
-				xmlDoc.WriteEndElement();
+				writer.WriteStartElement("updateDate"); //更新日
+					writer.WriteValue(this.updateDate);
+				writer.WriteEndElement();
 
-				xmlDoc.WriteStartElement("contentInk"); // ペン入力
+				writer.WriteStartElement("contentInk"); // ペン入力
 					// The byte count is written ahead of the Base64 body because LoadXML allocates
 					// its read buffer from this attribute.
-					xmlDoc.WriteStartAttribute("size");
-						xmlDoc.WriteValue(this.contentInk.Length);
-					xmlDoc.WriteEndAttribute();
-					xmlDoc.WriteBase64(this.contentInk, 0, this.contentInk.Length);
-				xmlDoc.WriteEndElement();
+					writer.WriteStartAttribute("size");
+						writer.WriteValue(this.contentInk.Length);
+					writer.WriteEndAttribute();
+					writer.WriteBase64(this.contentInk, 0, this.contentInk.Length);
+				writer.WriteEndElement();
 
-				xmlDoc.WriteStartElement("contentText"); // 文字入力
-					xmlDoc.WriteValue(contentText);
-				xmlDoc.WriteEndElement();
+				writer.WriteStartElement("contentText"); // 文字入力
+					writer.WriteValue(contentText);
+				writer.WriteEndElement();
 
-				xmlDoc.WriteStartElement("contentConvertedText"); // ペン入力変換文字列
-					xmlDoc.WriteValue(contentConvertedText);
-				xmlDoc.WriteEndElement();
+				writer.WriteStartElement("contentConvertedText"); // ペン入力変換文字列
+					writer.WriteValue(contentConvertedText);
+				writer.WriteEndElement();
 
-				xmlDoc.WriteStartElement("color");
-					xmlDoc.WriteValue(this.color);
-				xmlDoc.WriteEndElement();
+				writer.WriteStartElement("color");
+					writer.WriteValue(this.color);
+				writer.WriteEndElement();
 
-				xmlDoc.WriteStartElement("backImageLayout");
-					xmlDoc.WriteValue((int)backImageLayout);
-				xmlDoc.WriteEndElement();
+				writer.WriteStartElement("backImageLayout");
+					writer.WriteValue((int)backImageLayout);
+				writer.WriteEndElement();
 				
 				if (this.backImage != null) {
-					xmlDoc.WriteStartElement("backImage");
+					writer.WriteStartElement("backImage");
 
 					MemoryStream ms = new MemoryStream();
 					this.backImage.Save(ms, ImageFormat.Png);
 
-					xmlDoc.WriteStartAttribute("size");
+					writer.WriteStartAttribute("size");
 						// GetBuffer returns the whole internal buffer, which can be longer than
 						// the PNG data; size and payload both use that same length, so the load
 						// side stays consistent.
-						xmlDoc.WriteValue(ms.GetBuffer().Length);
-					xmlDoc.WriteEndAttribute();
-					xmlDoc.WriteBase64(ms.GetBuffer(), 0, ms.GetBuffer().Length);
-            		xmlDoc.WriteEndElement();
+						writer.WriteValue(ms.GetBuffer().Length);
+					writer.WriteEndAttribute();
+					writer.WriteBase64(ms.GetBuffer(), 0, ms.GetBuffer().Length);
+            		writer.WriteEndElement();
 				}
 
 				foreach (KeyValuePair<string, string> linkElement in this.link) {
-					xmlDoc.WriteStartElement("link");
+					writer.WriteStartElement("link");
 						// The link key is stored as "target" and the value as "type"; LoadXML
 						// reads them back in that same pairing.
-						xmlDoc.WriteStartAttribute("target");  // リンク先
-							xmlDoc.WriteValue(linkElement.Key);
-						xmlDoc.WriteStartAttribute("type");  //リンク種類
-							xmlDoc.WriteValue(linkElement.Value);
-						xmlDoc.WriteEndAttribute();
-					xmlDoc.WriteEndElement();
+						writer.WriteStartAttribute("target");  // リンク先
+							writer.WriteValue(linkElement.Key);
+						writer.WriteStartAttribute("type");  //リンク種類
+							writer.WriteValue(linkElement.Value);
+						writer.WriteEndAttribute();
+					writer.WriteEndElement();
 				}
-				xmlDoc.WriteEndElement();
-				xmlDoc.WriteEndDocument();
-				xmlDoc.Flush();
+				writer.WriteEndElement();
+				writer.WriteEndDocument();
+				writer.Flush();
 
 				// Writes the encrypted data to a temporary file first, so the live file is
 				// replaced only once the new content exists.
-				CommonFunction.EncryptFile(strTempFile, memStream.ToArray());
+				CommonFunction.EncryptFile(tmpPath, memStream.ToArray());
 				memStream.Close();
-				xmlDoc.Close();
+				writer.Close();
 
 				// The current file is moved to .bak before the temp file takes its name, and the
 				// .bak is deleted only after the move succeeds.
-				if (File.Exists(strProFile)) {
-					File.Delete(strOldFile);
-					File.Move(strProFile, strOldFile);
+				if (File.Exists(filePath)) {
+					File.Delete(backPath);
+					File.Move(filePath, backPath);
 				}
 
-				File.Move(strTempFile, strProFile);
-				File.Delete(strOldFile);
+				File.Move(tmpPath, filePath);
+				File.Delete(backPath);
 				CommonFunction.gcStart();
 			}
 		}
@@ -432,18 +430,18 @@ namespace BrireNo.classes {
 								this.UpdateDate = Convert.ToDateTime(reader.ReadString());
 								break;
 							case "contentInk": // 内容 ペン入力
-								byte[] buffIK = null;
+								byte[] inkBuffer = null;
 								// Reading the size attribute moves the reader onto that attribute;
 								// MoveToContent returns it to the element before the Base64 body
 								// is read.
 								this.contentInk = null;
 
 								reader.MoveToAttribute("size");
-								buffIK = new byte[Convert.ToInt32(reader.Value)];
+								inkBuffer = new byte[Convert.ToInt32(reader.Value)];
 								reader.MoveToContent();
-								reader.ReadBase64(buffIK, 0, buffIK.Length);
+								reader.ReadBase64(inkBuffer, 0, inkBuffer.Length);
 
-								this.ContentInk = buffIK;
+								this.ContentInk = inkBuffer;
 								break;
 							case "contentText": // 内容 文字入力
 								this.contentText = null;
@@ -462,15 +460,15 @@ namespace BrireNo.classes {
 								this.backImageLayout = (ImageLayout)Convert.ToInt16(reader.ReadString());
 								break;
 							case "backImage":
-								byte[] buffBI = null;
+								byte[] imageBuffer = null;
 
 								reader.MoveToAttribute("size");
-								buffBI = new byte[Convert.ToInt32(reader.Value)];
+								imageBuffer = new byte[Convert.ToInt32(reader.Value)];
 								reader.MoveToContent();
-								reader.ReadBase64(buffBI, 0, buffBI.Length);
+								reader.ReadBase64(imageBuffer, 0, imageBuffer.Length);
 
 								MemoryStream ms = new MemoryStream();
-								ms.Write(buffBI, 0, buffBI.Length);
+								ms.Write(imageBuffer, 0, imageBuffer.Length);
 								ms.Position = 0;
 
 								this.backImage = new Bitmap(ms);
@@ -517,26 +515,26 @@ namespace BrireNo.classes {
 			cal.Uri = husenData.GoogleCalenderUri;
 			
 			//タイトル文字列
-			string presenter = "";
+			string title = "";
 			//content文字列
 			StringBuilder content = new StringBuilder("");
 
 			//改行分割を行うためのワーク
-			string[] array;
+			string[] lines;
 
 			//テキスト入力優先とする。
 			if (rtb.Text.Trim().Length > 0) { //テキスト入力からの文字セット
-				array = rtb.Text.Trim().Split('\n');
+				lines = rtb.Text.Trim().Split('\n');
 			} else { //ペン入力からのデータセット
-				array = this.ContentConvertedText.Trim().Split('\n');
+				lines = this.ContentConvertedText.Trim().Split('\n');
 			}
 
 			//空行以外の一行目はタイトルにする。
-			foreach (string line in array) {
+			foreach (string line in lines) {
 				//改行で分けたテキストは一行ずつ処理する。
 				if (line.Trim().Length > 0) {
-					if (presenter.Length == 0) {
-						presenter = line;
+					if (title.Length == 0) {
+						title = line;
 					} else {
 						content.Append(line).Append('\n');
 					}
@@ -544,7 +542,7 @@ namespace BrireNo.classes {
 			}
 
 			//GoogleCalenderにセット
-			cal.Title = presenter;
+			cal.Title = title;
 			cal.Content = content.ToString().Trim();
 			cal.FixDate = husenData.FixDate;
 			// A time of exactly 00:00:00 marks an all-day event.
