@@ -103,7 +103,7 @@ namespace BrireNo.classes
                 StringBuilder sb = new StringBuilder();
                 // Each tag is followed by one space, so tags "a" and "b" give "a b ", with a
                 // trailing space. An empty set gives "".
-                foreach (String tempTag in tag) { sb.Append(tempTag).Append(' '); }
+                foreach (String tagName in tag) { sb.Append(tagName).Append(' '); }
                 return sb.ToString();
             }
         }          // タグを文字列で得る
@@ -262,7 +262,7 @@ namespace BrireNo.classes
             childHusenData.husenSize = this.husenSize;
             childHusenData.Opacity = this.opacity;
             // Goes through addTag, so the copied tags also land in the global tag list.
-            foreach (string temptag in this.Tag) childHusenData.addTag(temptag);
+            foreach (string tagName in this.Tag) childHusenData.addTag(tagName);
 
             // 子付箋では自分よりも下の矩形にして被らないようにする
             // ここでは自分から10下へ
@@ -628,15 +628,15 @@ namespace BrireNo.classes
         /// <param name="doOparationWithPosterity">子孫まで開くフラグ</param>
         public void OpenChildrenForm(bool doOparationWithPosterity)
         {
-            foreach (HusenData tmpData in ChildHusen)
+            foreach (HusenData child in ChildHusen)
             {
                 // When this note has no form there is no on-screen origin, so children open at
                 // their own stored positions.
-                if (husenForm == null) tmpData.OpenHusenForm();
-                else tmpData.OpenHusenForm(HusenAbsolutePoint.GetPoint().X, HusenAbsolutePoint.GetPoint().Y);
+                if (husenForm == null) child.OpenHusenForm();
+                else child.OpenHusenForm(HusenAbsolutePoint.GetPoint().X, HusenAbsolutePoint.GetPoint().Y);
                 if (doOparationWithPosterity == true)
                 {
-                    tmpData.OpenChildrenForm(doOparationWithPosterity);
+                    child.OpenChildrenForm(doOparationWithPosterity);
                 }
             }
         }
@@ -684,12 +684,12 @@ namespace BrireNo.classes
         /// <param name="doOparationWithPosterity">子孫まで閉じるフラグ</param>
         public void CloseChildrenForm(bool doOparationWithPosterity)
         {
-            foreach (HusenData tmpData in ChildHusen)
+            foreach (HusenData child in ChildHusen)
             {
-                tmpData.CloseHusenForm();
+                child.CloseHusenForm();
                 if (doOparationWithPosterity)
                 {
-                    tmpData.CloseChildrenForm(doOparationWithPosterity);
+                    child.CloseChildrenForm(doOparationWithPosterity);
                 }
             }
         }
@@ -817,13 +817,13 @@ namespace BrireNo.classes
             // ●付箋フォームが開いていないなら
             if (husenForm == null)
             {
-                Point thisabsolutePoint = husenAbsolutePoint.GetPoint();
-                return new Point(thisabsolutePoint.X - parentPoint.X, thisabsolutePoint.Y - parentPoint.Y);
+                Point thisAbsolutePoint = husenAbsolutePoint.GetPoint();
+                return new Point(thisAbsolutePoint.X - parentPoint.X, thisAbsolutePoint.Y - parentPoint.Y);
             }
             else
             {
-                Point thispoint = this.husenForm.Location;
-                return new Point(thispoint.X - parentPoint.X, this.husenForm.Location.Y - parentPoint.Y);
+                Point thisPoint = this.husenForm.Location;
+                return new Point(thisPoint.X - parentPoint.X, this.husenForm.Location.Y - parentPoint.Y);
             }
         }
         #endregion
@@ -835,8 +835,7 @@ namespace BrireNo.classes
         {
             // The save runs on a new thread each call. saveLock keeps these saves in order with
             // synchronous ones.
-            Thread tmpth = new Thread(new ThreadStart(this.SaveXML));
-            tmpth.Start();
+            new Thread(new ThreadStart(this.SaveXML)).Start();
         }
         /// <summary>
         /// XMLファイルを同階層のバックアップに一時移動して、新しいXMLファイルを書き出したら
@@ -866,10 +865,8 @@ namespace BrireNo.classes
 
                 // ヘッダ情報
                 // バージョン
-                String nowVersion = Application.ProductVersion;
-
                 xtw.WriteStartElement("version");
-                xtw.WriteValue(nowVersion);
+                xtw.WriteValue(Application.ProductVersion);
                 xtw.WriteEndElement();
 
                 // 付箋キーを書いてやる
@@ -1034,17 +1031,17 @@ namespace BrireNo.classes
             byte[] bytes = CommonFunction.DecryptFile(fileName);
             ms = new MemoryStream(bytes);
             xtr = new XmlTextReader(ms);
-            string fileName2 = BrireNoConfigData.DataDir + "pgex" + Key + "dat.dat";
-            XmlTextReader xtr2 = null;
-            MemoryStream ms2 = null;
-            byte[] bytes2 = CommonFunction.DecryptFile(fileName2);
-            ms2 = new MemoryStream(bytes2);
-            xtr2 = new XmlTextReader(ms2);
-            DataSet dsXMLOut1 = new DataSet();
-            dsXMLOut1.ReadXml(xtr);
-            DataSet dsXMLOut2 = new DataSet();
-            dsXMLOut2.ReadXml(xtr2);
-            dsXMLOut1.Merge(dsXMLOut2);
+            string exFileName = BrireNoConfigData.DataDir + "pgex" + Key + "dat.dat";
+            XmlTextReader exXtr = null;
+            MemoryStream exMs = null;
+            byte[] exBytes = CommonFunction.DecryptFile(exFileName);
+            exMs = new MemoryStream(exBytes);
+            exXtr = new XmlTextReader(exMs);
+            DataSet exportDataSet = new DataSet();
+            exportDataSet.ReadXml(xtr);
+            DataSet exDataSet = new DataSet();
+            exDataSet.ReadXml(exXtr);
+            exportDataSet.Merge(exDataSet);
 
             SaveFileDialog sfd = new SaveFileDialog();
             sfd.FileName = "無題.thd";
@@ -1057,10 +1054,10 @@ namespace BrireNo.classes
                 try
                 {
                     string tmpPath = sfd.FileName + ".$$$";
-                    MemoryStream ms3 = new MemoryStream();
-                    dsXMLOut1.WriteXml(ms3);
-                    CommonFunction.EncryptFile(tmpPath, ms3.ToArray());
-                    ms3.Close();
+                    MemoryStream exportStream = new MemoryStream();
+                    exportDataSet.WriteXml(exportStream);
+                    CommonFunction.EncryptFile(tmpPath, exportStream.ToArray());
+                    exportStream.Close();
                     // File.Move cannot overwrite, so an existing target is removed first, after
                     // the temp file is complete.
                     if (File.Exists(sfd.FileName)) File.Delete(sfd.FileName);
@@ -1072,13 +1069,13 @@ namespace BrireNo.classes
                 }
                 // The readers and DataSets are released only when the dialog is confirmed.
                 ms.Close();
-                ms2.Close();
+                exMs.Close();
                 xtr.Close();
-                xtr2.Close();
-                dsXMLOut1.Clear();
-                dsXMLOut1.Dispose();
-                dsXMLOut2.Clear();
-                dsXMLOut2.Dispose();
+                exXtr.Close();
+                exportDataSet.Clear();
+                exportDataSet.Dispose();
+                exDataSet.Clear();
+                exDataSet.Dispose();
             }
         }
         /// <summary>
@@ -1093,10 +1090,10 @@ namespace BrireNo.classes
             // numbering after it.
             int maxHusenKey = targetKey;
 
-            string filepath;
-            if (targetKey == -1) filepath = BrireNoConfigData.DataDir + "Trash.dat";
-            else filepath = BrireNoConfigData.DataDir + "pg" + targetKey + "dat.dat";   
-            if (!File.Exists(filepath))
+            string filePath;
+            if (targetKey == -1) filePath = BrireNoConfigData.DataDir + "Trash.dat";
+            else filePath = BrireNoConfigData.DataDir + "pg" + targetKey + "dat.dat";   
+            if (!File.Exists(filePath))
             {
                 key = targetKey;
                 SaveXML();
@@ -1106,7 +1103,7 @@ namespace BrireNo.classes
             try
             {
                 // ●ファイルを開き
-                byte[] bytes = CommonFunction.DecryptFile(filepath);
+                byte[] bytes = CommonFunction.DecryptFile(filePath);
                 ms = new MemoryStream(bytes);
                 xtr = new XmlTextReader(ms);
 
@@ -1158,15 +1155,15 @@ namespace BrireNo.classes
                                 // Each child is loaded recursively from its own file before it is
                                 // attached. The whole tree is therefore read depth-first from the
                                 // root.
-                                int ckey = Convert.ToInt32(xtr.ReadString());
-                                HusenData chusen = new HusenData();
-                                int maybeMaxKey = chusen.LoadXML(ckey);
-                                chusen.parentHusen = this;
+                                int childKey = Convert.ToInt32(xtr.ReadString());
+                                HusenData child = new HusenData();
+                                int maybeMaxKey = child.LoadXML(childKey);
+                                child.parentHusen = this;
                                 if (maybeMaxKey > maxHusenKey) maxHusenKey = maybeMaxKey;
-                                ChildHusen.Add(chusen);
+                                ChildHusen.Add(child);
                                 // Notes in the trash are kept in the tree but dropped from the
                                 // global list that their constructor joined.
-                                if (key == -1) BrireNoConfigData.HusenList.Remove(chusen);
+                                if (key == -1) BrireNoConfigData.HusenList.Remove(child);
 
                                 break;
                             case "HusenPenMode": penMode = Convert.ToBoolean(xtr.ReadString()); break;
@@ -1192,12 +1189,12 @@ namespace BrireNo.classes
                                 InkFit = Convert.ToBoolean(xtr.ReadString());
                                 break;
                             case "HusenSize":
-                                int W, H;
+                                int width, height;
                                 xtr.MoveToAttribute("Width");
-                                W = Convert.ToInt32(xtr.Value);
+                                width = Convert.ToInt32(xtr.Value);
                                 xtr.MoveToAttribute("Height");
-                                H = Convert.ToInt32(xtr.Value);
-                                husenSize = new Size(W, H);
+                                height = Convert.ToInt32(xtr.Value);
+                                husenSize = new Size(width, height);
                                 break;
                             case "FixDate":
                                 FixDate = Convert.ToDateTime(xtr.ReadString());
@@ -1220,7 +1217,7 @@ namespace BrireNo.classes
             }
             catch (Exception)
             {
-                MessageBox.Show("データファイルの読み込みに失敗しました。\nファイルが壊れている可能性があります。\nファイルを削除して再度実行してください。\n(" + filepath + ")", "データファイル読込失敗", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("データファイルの読み込みに失敗しました。\nファイルが壊れている可能性があります。\nファイルを削除して再度実行してください。\n(" + filePath + ")", "データファイル読込失敗", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -1275,12 +1272,12 @@ namespace BrireNo.classes
                                 InkFit = Convert.ToBoolean(xtr.ReadString());
                                 break;
                             case "HusenSize":
-                                int W, H;
+                                int width, height;
                                 xtr.MoveToAttribute("Width");
-                                W = Convert.ToInt32(xtr.Value);
+                                width = Convert.ToInt32(xtr.Value);
                                 xtr.MoveToAttribute("Height");
-                                H = Convert.ToInt32(xtr.Value);
-                                husenSize = new Size(W, H);
+                                height = Convert.ToInt32(xtr.Value);
+                                husenSize = new Size(width, height);
                                 break;
                             case "FixDate":
                                 FixDate = Convert.ToDateTime(xtr.ReadString());
@@ -1344,7 +1341,7 @@ namespace BrireNo.classes
             stb.Append(",");
             stb.Append(ConvertQuote(exdata.ContentConvertedText));
             stb.Append(",");
-            stb.Append(ConvertQuote((object)Key));
+            stb.Append(ConvertQuote(Key));
             stb.Append(",");
             stb.Append(ConvertQuote(ParentHusen.Key == 0 ? "-" : parentHusen.Key.ToString()));
             exdata.Dispose();
@@ -1357,11 +1354,11 @@ namespace BrireNo.classes
                 child.GetCsvString(list);
             }
         }
-        private string ConvertQuote(object obj)
+        private string ConvertQuote(object value)
         {
             // Wraps the value in quotes and doubles any inner quote. For example, a"b becomes
             // "a""b".
-            return "\"" + obj.ToString().Replace("\"", "\"\"") + "\"";
+            return "\"" + value.ToString().Replace("\"", "\"\"") + "\"";
         }
         #endregion
 
