@@ -466,7 +466,7 @@ namespace BrireNo.classes
         public void OpenHusenForm()
         {
             // 表示してはいかん(キーが0とか-1(ゴミ箱))
-            if (key == 0 || key == -1) return;
+            if (key == 0 || key == DefaultConfig.TRASH_ID) return;
 
             // In high-performance mode a closed note keeps a hidden form. An open note with a form
             // is therefore passed on instead of returned early here.
@@ -510,7 +510,7 @@ namespace BrireNo.classes
         public void RewriteHusenForm()
         {
             // ●キーが0(Root)とか-1(ゴミ箱)なら描画しない
-            if (key == 0 || key == -1) return;
+            if (key == 0 || key == DefaultConfig.TRASH_ID) return;
 
 
             // ●もし付箋フォーム(HusenForm)を生成済みの付箋なら
@@ -586,7 +586,7 @@ namespace BrireNo.classes
         public void OpenHusenForm(int x, int y)
         {
             // 表示してはいかん(キーが0とか-1(ゴミ箱))
-            if (key == 0 || key == -1) return;
+            if (key == 0 || key == DefaultConfig.TRASH_ID) return;
             // Same state rules as OpenHusenForm(). The x, y point is where the new form starts,
             // used when a note opens from its parent's position.
             if (husenForm != null && husenOpen == true && BrireNoConfigData.IsHighPaformanceMode == false)
@@ -647,7 +647,7 @@ namespace BrireNo.classes
         public void OpenParentForm()
         {
             // 表示してはいかん(キーが0とか-1(ゴミ箱))
-            if (key == 0 || key == -1) return;
+            if (key == 0 || key == DefaultConfig.TRASH_ID) return;
             // Top-level notes have the root as parent, which is never shown.
             if (parentHusen.key == 0) return;
             if (husenForm == null)
@@ -775,7 +775,7 @@ namespace BrireNo.classes
         public Point getHusenPoint()
         {
             // ●もし付箋情報が無意味な値であれば
-            if (key == 0 || key == -1)
+            if (key == 0 || key == DefaultConfig.TRASH_ID)
                 return new Point(0, 0);
 
             // ●もし相対座標モードのフラグがたっていなかったら
@@ -848,7 +848,7 @@ namespace BrireNo.classes
                 string fileName;
                 // The trash uses a fixed name. A note uses "pg" + key + "dat.dat", for example
                 // "pg5dat.dat". The detail data lives in the matching "pgex" file.
-                if (key == -1) fileName = "Trash.dat";
+                if (key == DefaultConfig.TRASH_ID) fileName = "Trash.dat";
                 else fileName = "pg" + key + "dat.dat";                    // ファイル名は"pg"(数字)"dat.dat"
 
                 string filePath = BrireNoConfigData.DataDir + fileName;
@@ -1091,7 +1091,7 @@ namespace BrireNo.classes
             int maxHusenKey = targetKey;
 
             string filePath;
-            if (targetKey == -1) filePath = BrireNoConfigData.DataDir + "Trash.dat";
+            if (targetKey == DefaultConfig.TRASH_ID) filePath = BrireNoConfigData.DataDir + "Trash.dat";
             else filePath = BrireNoConfigData.DataDir + "pg" + targetKey + "dat.dat";   
             if (!File.Exists(filePath))
             {
@@ -1163,7 +1163,7 @@ namespace BrireNo.classes
                                 ChildHusen.Add(child);
                                 // Notes in the trash are kept in the tree but dropped from the
                                 // global list that their constructor joined.
-                                if (key == -1) BrireNoConfigData.HusenList.Remove(child);
+                                if (key == DefaultConfig.TRASH_ID) BrireNoConfigData.HusenList.Remove(child);
 
                                 break;
                             case "HusenPenMode": penMode = Convert.ToBoolean(xtr.ReadString()); break;
