@@ -38,27 +38,27 @@ namespace BrireNo.classes
 
         /***** 環境設定項目 ****/
         private static bool defPenMode = false; //ペ ン入力の初期設定モード
-        private static int doBackup = 3;
-        private static double husenOpacity = 0.9;
+        private static int doBackup = DefaultConfig.DEFAULT_DO_BACKUP;
+        private static double husenOpacity = DefaultConfig.DEFAULT_OPACITY;
         private static bool soundOn = true;
         private static bool imageEffectOn = true;
-        private static int effectSpeed = 1;
-        private static int effectMaxRunning = 50;
-        private static int effectLevel = 5;
+        private static int effectSpeed = DefaultConfig.DEFFAULT_EFFECT_SPEED;
+        private static int effectMaxRunning = DefaultConfig.DEFFAULT_MAX_EFFECT_RUNNING;
+        private static int effectLevel = DefaultConfig.DEFFAULT_EFFECT_LEVEL;
         private static bool isHusenPointModeRelative = true;
         private static FontFamily defNoteContentFontFamily = SystemFonts.DefaultFont.FontFamily;
         private static string defNoteContentFontSize = "9";
         private static DefaultConfig.TrayDoubleClickAction trayDoubleClickAction = DefaultConfig.TrayDoubleClickAction.NewHusen;
         private static DefaultConfig.HusenDoubleClickAction husenDoubleClickAction = DefaultConfig.HusenDoubleClickAction.Edit;
-        private static int husenGridSize = 10;
+        private static int husenGridSize = DefaultConfig.DEFAULT_HUSEN_GRID_SIZE;
         private static bool defHusenAutosize = false;
-        private static int defHusenWidth = 300;
-        private static int defHusenHeight = 80;
+        private static int defHusenWidth = DefaultConfig.DEFAULT_HUSEN_WIDTH;
+        private static int defHusenHeight = DefaultConfig.DEFAULT_HUSEN_HEIGHT;
         /// <summary>
         /// A packed ARGB colour stored as a signed int. Negative values are normal for opaque
         /// colours.
         /// </summary>
-        private static int defHusenColor = -8323200;
+        private static int defHusenColor = DefaultConfig.DEFAULT_HUSEN_COLOR;
         private static FormBorderStyle defHusenStyle = FormBorderStyle.FixedSingle;
 
         private static DefaultConfig.HusenToolBar[] husenToolBar = DefaultConfig.DEFAULT_HUSEN_TOOL_BAR;
@@ -73,7 +73,7 @@ namespace BrireNo.classes
         private static string googlePassword = "";
         private static bool useGoogleCalender = false;
         private static bool syncGoogleCalender = false;
-        private static int syncGoogleCalenderInterval = 10;
+        private static int syncGoogleCalenderInterval = DefaultConfig.DEFAULT_SYNC_GOOGLE_CALENDER_INTERVAL;
 
         private static bool importGoogleCalendar = false;
         private static string importGoogleCalendarKeyword = "BRIRENO";
@@ -534,7 +534,7 @@ namespace BrireNo.classes
             BrireNoConfigData.HusenList.Remove(trash);
             // The key is set to -1 before LoadXml so the trash loads its own data, not the root's.
             // A trash key above every live key raises maxHusenKey, so a new note never reuses it.
-            BrireNoConfigData.trash.Key = -1;
+            BrireNoConfigData.trash.Key = DefaultConfig.TRASH_ID;
             BrireNoConfigData.maxHusenKey = Math.Max(BrireNoConfigData.maxHusenKey, BrireNoConfigData.trash.LoadXml());
         }
 
