@@ -462,10 +462,9 @@ namespace BrireNo.classes
         public static void initBibourokuData()
         {
             //ユーザー設定の読み込みと更新
-            bool upgraded = BrireNo.Properties.Settings.Default.Upgraded;
             // Upgrade carries settings over from the previous application version once. The
             // Upgraded flag is then saved so later starts skip it.
-            if (!upgraded)
+            if (!BrireNo.Properties.Settings.Default.Upgraded)
             {
                 BrireNo.Properties.Settings.Default.Upgrade();
                 BrireNo.Properties.Settings.Default.Upgraded = true;
@@ -613,9 +612,8 @@ namespace BrireNo.classes
             xml.WriteStartDocument(true);
             xml.WriteStartElement("ConfigData");
 
-            string version = Application.ProductVersion;
             xml.WriteStartElement("version");
-            xml.WriteValue(version);
+            xml.WriteValue(Application.ProductVersion);
             xml.WriteEndElement();
 
             xml.WriteStartElement("doBackup");
@@ -1011,7 +1009,7 @@ namespace BrireNo.classes
 
                                         // The index is not checked against the allocated size. An
                                         // index out of range throws, and the catch handles it.
-                                        BrireNoConfigData.husenToolBar[index] = (DefaultConfig.HusenToolBar)Convert.ToInt32(val);
+                                        BrireNoConfigData.husenToolBar[index] = (DefaultConfig.HusenToolBar)val;
                                         break;
                                 }
                             }
