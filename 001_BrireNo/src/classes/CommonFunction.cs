@@ -312,7 +312,7 @@ namespace BrireNo.classes
             int savex = 0;
             for (int i = 0; i < lineStr.Length; i++)
             {
-                int nowLine = 0;
+                int lineHeight = 0;
                 savex = 0;
 
                 // 文字列を横に走査
@@ -330,20 +330,20 @@ namespace BrireNo.classes
 
                     RectangleF boundsRect = regions[0].GetBounds(g);
 
-                    if (nowLine < boundsRect.Height)
+                    if (lineHeight < boundsRect.Height)
                     {
                         // 文字高さ
-                        nowLine = (int)boundsRect.Height;
+                        lineHeight = (int)boundsRect.Height;
                     }
 
                     f.Dispose();
                     measureFormat.Dispose();
                 }
                 // 一行に文字がなかったら
-                if (nowLine == 0)
+                if (lineHeight == 0)
                 {
                     Font tf = (Font)rtbBmp.SelectionFont.Clone();
-                    nowLine = tf.Height;
+                    lineHeight = tf.Height;
                     tf.Dispose();
                 }
 
@@ -385,16 +385,16 @@ namespace BrireNo.classes
                     CharacterRange[] ranges = { new CharacterRange(0, rtbBmp.SelectionLength) };
                     StringFormat measureFormat = new StringFormat();
                     measureFormat.SetMeasurableCharacterRanges(ranges);
-                    Region[] mregion = g.MeasureCharacterRanges(t, f, rect, measureFormat);
-                    RectangleF boundsRect = mregion[0].GetBounds(g);
+                    Region[] regions = g.MeasureCharacterRanges(t, f, rect, measureFormat);
+                    RectangleF boundsRect = regions[0].GetBounds(g);
 
                     g.MeasureString(t, f);
 
                     // 文字の高さ
-                    int linePadding = (int)f.GetHeight(g);
+                    int fontHeight = (int)f.GetHeight(g);
 
                     PointF pos = new PointF(savex,
-                            moveHight + nowLine - f.Size - ((linePadding - f.Size) / 2f));
+                            moveHight + lineHeight - f.Size - ((fontHeight - f.Size) / 2f));
                     g.DrawString(t, f, brush, pos);
 
                     savex += (int)boundsRect.Width;
@@ -405,7 +405,7 @@ namespace BrireNo.classes
                     measureFormat.Dispose();
                 }
                 selStart++;
-                moveHight += nowLine;
+                moveHight += lineHeight;
             }
             #endregion
             g.Dispose();
@@ -449,8 +449,8 @@ namespace BrireNo.classes
 
             for (int i = 0; i < lineStr.Length; i++)
             {
-                int nowLine = 0;
-                int j_temp = 0;
+                int lineHeight = 0;
+                int maxCharWidth = 0;
 
                 savex = 0;
                 // 文字列を横に走査
@@ -468,19 +468,19 @@ namespace BrireNo.classes
 
                     RectangleF boundsRect = regions[0].GetBounds(g);
 
-                    if (nowLine < boundsRect.Height)
+                    if (lineHeight < boundsRect.Height)
                     {
                         // 文字高さ
-                        nowLine = (int)boundsRect.Height;
+                        lineHeight = (int)boundsRect.Height;
                     }
                     SizeF textSize = g.MeasureString(lineStr[i].Substring(j, 1), f);
-                    if (j_temp < (int)textSize.Width)
+                    if (maxCharWidth < (int)textSize.Width)
                     {
-                        j_temp = (int)textSize.Width;
+                        maxCharWidth = (int)textSize.Width;
                     }
-                    if (x < j_temp)
+                    if (x < maxCharWidth)
                     {
-                        x = j_temp;
+                        x = maxCharWidth;
                     }
 
                     f.Dispose();
@@ -488,13 +488,13 @@ namespace BrireNo.classes
                 }
 
                 // 一行に文字がなかったら
-                if (nowLine == 0)
+                if (lineHeight == 0)
                 {
                     Font tf = (Font)rtbBmp.SelectionFont.Clone();
-                    nowLine = tf.Height;
+                    lineHeight = tf.Height;
                     tf.Dispose();
                 }
-                y += nowLine;
+                y += lineHeight;
 
                 // 文字列を横に走査
                 for (int j = 0; j < lineStr[i].Length; j++)
@@ -534,8 +534,8 @@ namespace BrireNo.classes
                     CharacterRange[] ranges = { new CharacterRange(0, rtbBmp.SelectionLength) };
                     StringFormat measureFormat = new StringFormat();
                     measureFormat.SetMeasurableCharacterRanges(ranges);
-                    Region[] mregion = g.MeasureCharacterRanges(t, f, new RectangleF(0, 0, x, y), measureFormat);
-                    RectangleF boundsRect = mregion[0].GetBounds(g);
+                    Region[] regions = g.MeasureCharacterRanges(t, f, new RectangleF(0, 0, x, y), measureFormat);
+                    RectangleF boundsRect = regions[0].GetBounds(g);
 
                     SizeF textSize = g.MeasureString(t, f);
                     if (x < savex + textSize.Width)
