@@ -20,9 +20,9 @@ namespace BrireNo
 
             // The named mutex allows one running copy; WaitOne(0) returns at once, and a second
             // copy just falls through and exits.
-            using (var m = new Mutex(false, "BrireNo"))
+            using (var mutex = new Mutex(false, "BrireNo"))
             {
-                if (m.WaitOne(0, false))
+                if (mutex.WaitOne(0, false))
                 {
                     Application.EnableVisualStyles();
                     Application.SetCompatibleTextRenderingDefault(false);
@@ -42,10 +42,10 @@ namespace BrireNo
                     }
 
                     Application.Run(new HusenTrayForm());
-                    m.ReleaseMutex();
+                    mutex.ReleaseMutex();
                 }
 
-                m.Close();
+                mutex.Close();
             }
         }
     }
