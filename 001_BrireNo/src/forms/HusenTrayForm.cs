@@ -289,7 +289,7 @@ namespace BrireNo.forms
             }//for
 
             //Google カレンダーのインポート
-            int cnt = 0;
+            int importCount = 0;
             // The import runs only when it is switched on and the keyword is not empty. With an
             // empty keyword, only the refresh above takes place.
             if (BrireNoConfigData.ImportGoogleCalendar
@@ -343,7 +343,7 @@ namespace BrireNo.forms
                         // New notes are stacked down from the top by their own height. With a
                         // height of 100, the first lands at y=100, the second at 200 and the third
                         // at 300.
-                        newHusen.HusenRelativePoint.AddPoint(new Point(10, newHusen.HusenSize.Height + (newHusen.HusenSize.Height * cnt)));
+                        newHusen.HusenRelativePoint.AddPoint(new Point(10, newHusen.HusenSize.Height + (newHusen.HusenSize.Height * importCount)));
                         newHusen.SaveXML();
 
                         newHusen.RewriteHusenForm();
@@ -352,8 +352,8 @@ namespace BrireNo.forms
                         // At most maxGoogleImportCount notes (3) are made per run. Remaining
                         // matches are picked up on later runs because they are not yet in the
                         // imported list.
-                        cnt++;
-                        if (cnt == maxGoogleImportCount)
+                        importCount++;
+                        if (importCount == maxGoogleImportCount)
                         {
                             break;
                         }
@@ -367,13 +367,13 @@ namespace BrireNo.forms
 
                 // Hitting the cap gets its own message, which tells the user about the per-run
                 // limit.
-                if (cnt == maxGoogleImportCount)
+                if (importCount == maxGoogleImportCount)
                 {
-                    MessageBox.Show("Googleカレンダーの予定から付箋が" + cnt + "枚作成されました。\n一度にインポートできるのは" + maxGoogleImportCount + "枚までです。", "Googleカレンダーインポート", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show("Googleカレンダーの予定から付箋が" + importCount + "枚作成されました。\n一度にインポートできるのは" + maxGoogleImportCount + "枚までです。", "Googleカレンダーインポート", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                else if (cnt > 0)
+                else if (importCount > 0)
                 {
-                    MessageBox.Show("Googleカレンダーの予定から付箋が" + cnt + "枚作成されました。", "Googleカレンダーインポート", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show("Googleカレンダーの予定から付箋が" + importCount + "枚作成されました。", "Googleカレンダーインポート", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
             }
