@@ -703,7 +703,7 @@ namespace BrireNo.forms
                 {
                     if (csvParser != null)
                     {
-                        ((IDisposable)csvParser).Dispose();
+                        csvParser.Dispose();
                     }
                 }
             }
