@@ -24,9 +24,9 @@ namespace BrireNo.forms
             DropDownItems.Clear();
             Checked = husenData.HusenOpen;
             Image = husenData.HusenOpenImage;
-            foreach (HusenData hd in husenData.ChildHusen)
+            foreach (HusenData child in husenData.ChildHusen)
             {
-                DropDownItems.Add(new OpenHusenMenuItem(hd,owner));
+                DropDownItems.Add(new OpenHusenMenuItem(child,owner));
             }
             NewHusenMenuItemMaker.addNewHusenMenu(this, husenData);
         }
