@@ -30,11 +30,11 @@ namespace BrireNo.forms {
 			this.DropDownItems.Clear();
 
 			//対象付箋以外の子付箋をサブメニューとして作る。
-			foreach (HusenData eHusen in prospectiveParentHusenData.ChildHusen) {
+			foreach (HusenData child in prospectiveParentHusenData.ChildHusen) {
 				// The target note and its whole subtree are left out, so a note can never be made
 				// a child of itself or of its own descendants.
-				if (eHusen != targetHusenData)
-					this.DropDownItems.Add(new ProspectiveParentHusenMenuItem(eHusen, targetHusenData, owner));
+				if (child != targetHusenData)
+					this.DropDownItems.Add(new ProspectiveParentHusenMenuItem(child, targetHusenData, owner));
 			}
 
 			//すでに親付箋になっているならチェック
@@ -45,13 +45,13 @@ namespace BrireNo.forms {
 		/// <summary>
 		/// 付箋を親候補とする場合に使うコンストラクタです。
 		/// </summary>
-		/// <param name="currenthusenData">親付箋の候補になる付箋です。</param>
+		/// <param name="prospectiveParentHusenData">親付箋の候補になる付箋です。</param>
 		/// <param name="targetHusenData">親を設定する対象の付箋です。</param>
 		/// <param name="owner">右クリックメニュー</param>
-		public ProspectiveParentHusenMenuItem(HusenData currenthusenData, HusenData targetHusenData, ContextMenuStrip owner) {
+		public ProspectiveParentHusenMenuItem(HusenData prospectiveParentHusenData, HusenData targetHusenData, ContextMenuStrip owner) {
 			// Builds one level of the candidate tree and recurses through the constructor into the
 			// children, so the menu is built for the whole tree at once.
-			this.prospectiveParentHusenData = currenthusenData;
+			this.prospectiveParentHusenData = prospectiveParentHusenData;
 			this.targetHusenData = targetHusenData;
 			this.owner = owner;
 
@@ -61,9 +61,9 @@ namespace BrireNo.forms {
 			this.DropDownItems.Clear();
 
 			//対象付箋以外の子付箋をサブメニューとして作る。
-			foreach (HusenData eHusen in prospectiveParentHusenData.ChildHusen) {
-				if (eHusen != targetHusenData)
-					this.DropDownItems.Add(new ProspectiveParentHusenMenuItem(eHusen, targetHusenData, owner));
+			foreach (HusenData child in prospectiveParentHusenData.ChildHusen) {
+				if (child != targetHusenData)
+					this.DropDownItems.Add(new ProspectiveParentHusenMenuItem(child, targetHusenData, owner));
 			}
 
 			//すでに親付箋になっているならチェック
