@@ -263,7 +263,7 @@ namespace BrireNo.forms
 
 
             //インポートを始める前に同期
-            List<HusenData> importedIdList = new List<HusenData>();
+            List<HusenData> importedHusenList = new List<HusenData>();
 
             // Notes that already carry a calendar URI are refreshed first and collected, so the
             // import below can skip events that already have a note.
@@ -274,7 +274,7 @@ namespace BrireNo.forms
                 // empty URI are neither refreshed nor counted as imported.
                 if (husen.GoogleCalenderUri.Length > 0)
                 {
-                    importedIdList.Add(husen);
+                    importedHusenList.Add(husen);
 
                     HusenExData husenEx = new HusenExData(husen);
                     husenEx.LoadXML();
@@ -310,12 +310,12 @@ namespace BrireNo.forms
                 System.Windows.Forms.RichTextBox richTextBox = new System.Windows.Forms.RichTextBox();
                 Font font = new Font(BrireNoConfigData.DefNoteContentFontFamily, (float)Convert.ToDouble(BrireNoConfigData.DefNoteContentFontSize));
 
-                //importedIdを検索して登録されていなければ、付箋を作る。
+                //importedHusenListを検索して登録されていなければ、付箋を作る。
                 foreach (GoogleLib googleData in googleList)
                 {
                     // An event gets a new note only when no collected note has an equal URI.
                     bool doAdd = true;
-                    foreach (HusenData husen in importedIdList)
+                    foreach (HusenData husen in importedHusenList)
                     {
                         if (husen.GoogleCalenderUri.Length > 0 && husen.GoogleCalenderUri.Equals(googleData.Uri))
                         {
@@ -363,7 +363,7 @@ namespace BrireNo.forms
 
                 richTextBox.Dispose();
                 font.Dispose();
-                importedIdList.Clear();
+                importedHusenList.Clear();
 
                 // Hitting the cap gets its own message, which tells the user about the per-run
                 // limit.
