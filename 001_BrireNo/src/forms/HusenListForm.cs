@@ -66,13 +66,13 @@ namespace BrireNo.forms
 
             for (int i = 0; i < TagCheckedListBox.Items.Count; i++)
             {
-                int iDataGridViewLength = HusenListDataGridView.Rows.Count;
+                int rowCount = HusenListDataGridView.Rows.Count;
                 int checkedCount = 0;
                 selectedCount = 0;
 
-                for (int taskNumber = iDataGridViewLength - 1; taskNumber >= 0; taskNumber--)
+                for (int rowNumber = rowCount - 1; rowNumber >= 0; rowNumber--)
                 {
-                    HusenData husen = (HusenData)HusenListDataGridView.Rows[taskNumber].DataBoundItem;
+                    HusenData husen = (HusenData)HusenListDataGridView.Rows[rowNumber].DataBoundItem;
 
                     if(husen.Select)
                     {
@@ -158,11 +158,9 @@ namespace BrireNo.forms
                 }
             }
 
-            HashSet<HusenData> husenList = BrireNoConfigData.HusenList;
             // ToList gives the grid its own list, so sorting and row removal in this form change
             // only that copy and never the HashSet in BrireNoConfigData.
-            List<HusenData> convertedList = husenList.ToList();
-            HusenListBindingSource.DataSource = convertedList;
+            HusenListBindingSource.DataSource = BrireNoConfigData.HusenList.ToList();
             HusenListBindingSource.Remove(BrireNoConfigData.RootHusen);
         
             // The whole list is replaced, so the bindings are reset with metadata marked as
@@ -185,17 +183,17 @@ namespace BrireNo.forms
             DataGridView dataGridView = (DataGridView) sender;
             // This cast holds only while the DataSource is the List set in RefreshList; the click
             // handlers rely on the same thing.
-            List<HusenData> husenLIst = ((BindingSource) dataGridView.DataSource).List as List<HusenData>;
+            List<HusenData> husenList = ((BindingSource) dataGridView.DataSource).List as List<HusenData>;
 
             // The count check guards rows past the end of the bound list. Notes without an open
             // window keep the default cell color. The selection color is set as well, so a
             // selected row still shows the note's color.
             // Mono already formats cells inside InitializeComponent, before RefreshList binds the List.
-            if (dataGridView.Columns[e.ColumnIndex].Name == "Color" && husenLIst != null
-                && husenLIst.Count > e.RowIndex && husenLIst[e.RowIndex].HusenForm != null)
+            if (dataGridView.Columns[e.ColumnIndex].Name == "Color" && husenList != null
+                && husenList.Count > e.RowIndex && husenList[e.RowIndex].HusenForm != null)
             {
-                e.CellStyle.BackColor = husenLIst[e.RowIndex].HusenForm.BackColor;
-                e.CellStyle.SelectionBackColor = husenLIst[e.RowIndex].HusenForm.BackColor;
+                e.CellStyle.BackColor = husenList[e.RowIndex].HusenForm.BackColor;
+                e.CellStyle.SelectionBackColor = husenList[e.RowIndex].HusenForm.BackColor;
 
             }
         }
@@ -223,17 +221,17 @@ namespace BrireNo.forms
 
              if (TagListToolStripComboBox.SelectedItem.ToString().Equals(ALL_STRING)) return;
 
-             int iDataGridViewLength = HusenListDataGridView.Rows.Count;
+             int rowCount = HusenListDataGridView.Rows.Count;
 
              // This loop runs backwards so RemoveAt does not shift rows still to be visited.
              // Removing a bound row takes the note out of the copied list only.
-             for (int taskNumber = iDataGridViewLength - 1; taskNumber >= 0; taskNumber--)
+             for (int rowNumber = rowCount - 1; rowNumber >= 0; rowNumber--)
              {
-                 HusenData husen = (HusenData)HusenListDataGridView.Rows[taskNumber].DataBoundItem;
+                 HusenData husen = (HusenData)HusenListDataGridView.Rows[rowNumber].DataBoundItem;
 
                  if (!husen.Tag.Contains( TagListToolStripComboBox.SelectedItem.ToString() ))
                  {
-                     HusenListDataGridView.Rows.RemoveAt(taskNumber);
+                     HusenListDataGridView.Rows.RemoveAt(rowNumber);
                  }
              }
 
@@ -324,14 +322,14 @@ namespace BrireNo.forms
                 return;
             }
 
-            int iDataGridViewLength = HusenListDataGridView.Rows.Count;
+            int rowCount = HusenListDataGridView.Rows.Count;
 
             // Only rows in the grid are deleted, so checked notes hidden by the tag filter stay,
             // even though the check above looks at all notes. The loop runs backwards so RemoveAt
             // does not shift rows not yet visited.
-            for (int taskNumber = iDataGridViewLength - 1; taskNumber >= 0;taskNumber--)
+            for (int rowNumber = rowCount - 1; rowNumber >= 0;rowNumber--)
             {
-                HusenData husen = (HusenData)HusenListDataGridView.Rows[taskNumber].DataBoundItem;
+                HusenData husen = (HusenData)HusenListDataGridView.Rows[rowNumber].DataBoundItem;
 
                 if (husen.Select)
                 {
@@ -357,7 +355,7 @@ namespace BrireNo.forms
                         associatedForm.FadeOutClose();
                     }
 
-                    HusenListDataGridView.Rows.RemoveAt(taskNumber);
+                    HusenListDataGridView.Rows.RemoveAt(rowNumber);
                 }
             }
              HusenListDataGridView.Refresh();
@@ -466,8 +464,8 @@ namespace BrireNo.forms
 
                     for(int rowNo=1;rowNo<HusenListDataGridView.Rows.Count;rowNo++)
                     {
-                        HusenData childHusen = (HusenData) HusenListDataGridView.Rows[rowNo].DataBoundItem;
-                        childHusen.Select = select;
+                        HusenData rowHusen = (HusenData) HusenListDataGridView.Rows[rowNo].DataBoundItem;
+                        rowHusen.Select = select;
                     }
 
                     HusenListDataGridView.Refresh();
@@ -615,11 +613,11 @@ namespace BrireNo.forms
 
             this.Cursor = Cursors.WaitCursor;
 
-            int iDataGridViewLength = HusenListDataGridView.Rows.Count;
+            int rowCount = HusenListDataGridView.Rows.Count;
 
-            for (int taskNumber = iDataGridViewLength - 1; taskNumber >= 0; taskNumber--)
+            for (int rowNumber = rowCount - 1; rowNumber >= 0; rowNumber--)
             {
-                HusenData husen = (HusenData)HusenListDataGridView.Rows[taskNumber].DataBoundItem;
+                HusenData husen = (HusenData)HusenListDataGridView.Rows[rowNumber].DataBoundItem;
 
                 if (husen.Select)
                 {
