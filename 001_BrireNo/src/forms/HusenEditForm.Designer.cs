@@ -287,7 +287,7 @@ namespace BrireNo.forms
 			this.ImageLayoutComboBox.Name = "ImageLayoutComboBox";
 			this.ImageLayoutComboBox.Size = new System.Drawing.Size(107, 20);
 			this.ImageLayoutComboBox.TabIndex = 5;
-			this.ImageLayoutComboBox.SelectedIndexChanged += new System.EventHandler(this.TileLayoutComboBox_SelectedIndexChanged);
+			this.ImageLayoutComboBox.SelectedIndexChanged += new System.EventHandler(this.ImageLayoutComboBox_SelectedIndexChanged);
 			// 
 			// ClearBackBroundImageButton
 			// 

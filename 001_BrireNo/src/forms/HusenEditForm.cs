@@ -262,7 +262,7 @@ namespace BrireNo.forms
 			this.IsSameParentCheckBox.Checked = false;
 			this.SetContentPanelImage();
 		}
-		private void TileLayoutComboBox_SelectedIndexChanged(object sender, EventArgs e)
+		private void ImageLayoutComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			switch (this.ImageLayoutComboBox.SelectedIndex)
 			{
