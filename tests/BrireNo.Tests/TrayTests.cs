@@ -82,7 +82,7 @@ namespace BrireNo.Tests
             using (CalenderForm calendar = tray.calendarForm)
             {
                 MonthCalendar month = Find<MonthCalendar>(calendar, "HusenMonthCalendar");
-                Call(calendar, "GoogleMonthCalendar_DateSelected", month, new DateRangeEventArgs(new DateTime(2030, 5, 3), new DateTime(2030, 5, 3)));
+                Call(calendar, "HusenMonthCalendar_DateSelected", month, new DateRangeEventArgs(new DateTime(2030, 5, 3), new DateTime(2030, 5, 3)));
 
                 Assert.Equal(new[] { dentist.FixDate, exam.FixDate, party.FixDate }, month.BoldedDates.Where(d => d > DateTime.MinValue).OrderBy(d => d));
                 Assert.Equal("09:15 Dentist\r\n14:00 Exam", Find<TextBox>(calendar, "SchejuleListTextBox").Text);

@@ -45,7 +45,7 @@ namespace BrireNo.forms
             this.HusenMonthCalendar.MaxSelectionCount = 1;
             this.HusenMonthCalendar.Name = "HusenMonthCalendar";
             this.HusenMonthCalendar.TabIndex = 0;
-            this.HusenMonthCalendar.DateSelected += new System.Windows.Forms.DateRangeEventHandler(this.GoogleMonthCalendar_DateSelected);
+            this.HusenMonthCalendar.DateSelected += new System.Windows.Forms.DateRangeEventHandler(this.HusenMonthCalendar_DateSelected);
 
             // CalendarSplitContainer
             this.CalendarSplitContainer.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -39,7 +39,7 @@ namespace BrireNo.forms
         {
             // Sized for every note, so entries past the scheduled ones stay at their default
             // DateTime.
-            var backList = new DateTime[BrireNoConfigData.HusenList.Count];
+            var boldedDates = new DateTime[BrireNoConfigData.HusenList.Count];
 
             this.schjuleList.Clear();
 
@@ -50,7 +50,7 @@ namespace BrireNo.forms
                 // the calendar.
                 if (husenData.FixDate > DateTime.MinValue)
                 {
-                    backList[i++] = husenData.FixDate;
+                    boldedDates[i++] = husenData.FixDate;
                     // The running counter is appended so two notes at the same time of day still
                     // get distinct keys; the list is ordered by that string, the time of day in
                     // 24-hour digits, not by full date.
@@ -58,7 +58,7 @@ namespace BrireNo.forms
                 }
             }
 
-            this.HusenMonthCalendar.BoldedDates = backList;
+            this.HusenMonthCalendar.BoldedDates = boldedDates;
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace BrireNo.forms
         /// <summary>
         /// 日にちを変更した時のイベント
         /// </summary>
-        private void GoogleMonthCalendar_DateSelected(object sender, DateRangeEventArgs e)
+        private void HusenMonthCalendar_DateSelected(object sender, DateRangeEventArgs e)
         {
             var log = "";
             for (var j = 0; j < this.schjuleList.Count; j++)
