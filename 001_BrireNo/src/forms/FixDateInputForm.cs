@@ -142,9 +142,7 @@ namespace BrireNo.forms
                     return;
             }
 
-            DateTime fixDate = DateTime.MinValue;
-
-            husenData.FixDate = fixDate;
+            husenData.FixDate = DateTime.MinValue;
             husenData.Alarm = HusenData.AlarmKind.None;
             
             if (Owner.GetType().Equals(typeof(HusenEditForm)))
