@@ -91,12 +91,10 @@ namespace WellaTro
                 entry.Content.Content = entryContent;
 
                 // Setting the date and time of the event
-                When eventTimeMajor = new When(fixDate, fixDate.AddHours(1.0), allDay);
-                entry.Times.Add(eventTimeMajor);
+                entry.Times.Add(new When(fixDate, fixDate.AddHours(1.0), allDay));
 
                 // POST to initiate the creation of a new event
-                Uri postUri = new Uri(QUERY_FEED_URI);
-                AtomEntry insertedEntry = service.Insert(postUri, entry);
+                AtomEntry insertedEntry = service.Insert(new Uri(QUERY_FEED_URI), entry);
 
                 // The event id is returned for later updates. On any failure "" is returned
                 // instead, so callers must check for an empty string.
@@ -130,8 +128,7 @@ namespace WellaTro
 
                 // Setting the date and time of the event
                 entry.Times.Clear();
-                When eventTimeMajor = new When(fixDate, fixDate.AddHours(1.0), allDay);
-                entry.Times.Add(eventTimeMajor);
+                entry.Times.Add(new When(fixDate, fixDate.AddHours(1.0), allDay));
 
                 entry.Update();
 
@@ -240,8 +237,7 @@ namespace WellaTro
                 entry.Times.Clear();
                 // Every event spans one hour from fixDate. For example, 10:00 gives 10:00 to
                 // 11:00. The allDay flag decides how the server shows it.
-                When eventTimeMajor = new When(fixDate, fixDate.AddHours(1.0), allDay);
-                entry.Times.Add(eventTimeMajor);
+                entry.Times.Add(new When(fixDate, fixDate.AddHours(1.0), allDay));
 
                 entry.Update();
 
@@ -268,18 +264,15 @@ namespace WellaTro
                 // Setting the date and time of the event
                 if (fixDate.Equals(DateTime.MinValue))
                 {
-                    When eventTimeMajor = new When(DateTime.Now, DateTime.Now.AddHours(1.0), allDay);
-                    entry.Times.Add(eventTimeMajor);
+                    entry.Times.Add(new When(DateTime.Now, DateTime.Now.AddHours(1.0), allDay));
                 }
                 else
                 {
-                    When eventTimeMajor = new When(fixDate, fixDate.AddHours(1.0), allDay);
-                    entry.Times.Add(eventTimeMajor);
+                    entry.Times.Add(new When(fixDate, fixDate.AddHours(1.0), allDay));
                 }
 
                 // POST to initiate the creation of a new event
-                Uri postUri = new Uri(QUERY_FEED_URI);
-                AtomEntry insertedEntry = service.Insert(postUri, entry);
+                AtomEntry insertedEntry = service.Insert(new Uri(QUERY_FEED_URI), entry);
 
                 // The returned id is kept so that later UpdateEvent and DeleteEvent calls address
                 // this event. The link and server update time are refreshed as well.
@@ -472,12 +465,12 @@ namespace WellaTro
             // Windows line breaks is dropped. For example, "\r\n  \r\nShopping\r\nMilk" gives
             // "Shopping". Text that is empty or only whitespace gives the fallback title. A null
             // target throws.
-            string[] strs = target.Trim().Split('\n');
-            foreach (string str in strs)
+            string[] lines = target.Trim().Split('\n');
+            foreach (string line in lines)
             {
-                if (str.Trim().Length > 0)
+                if (line.Trim().Length > 0)
                 {
-                    return str.Trim();
+                    return line.Trim();
                 }
             }
             return "無題";
