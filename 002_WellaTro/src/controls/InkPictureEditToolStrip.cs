@@ -401,13 +401,13 @@ namespace WellaTro.controls
             {
                 // Null means the clipboard held nothing pasteable as ink. The early return also
                 // skips the canvas paste below.
-                Strokes pst = this.targetInkPicture.Ink.ClipboardPaste();
-                if (pst == null) return;
+                Strokes pasted = this.targetInkPicture.Ink.ClipboardPaste();
+                if (pasted == null) return;
 
                 // Pasted strokes become the selection in Select mode, so the user can move them
                 // straight away.
                 this.targetInkPicture.EditingMode = InkOverlayEditingMode.Select;
-                this.targetInkPicture.Selection = pst;
+                this.targetInkPicture.Selection = pasted;
             }
 #if WPF
             if (this.targetInkCanvas != null)
