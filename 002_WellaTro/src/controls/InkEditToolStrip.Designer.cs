@@ -59,9 +59,9 @@ namespace WellaTro.controls
             RedoToolStripButton.Enabled = targetInkEdit.CanRedo;
 
             // Mono answers null for an empty clipboard, where Windows gives an empty object.
-            System.Windows.Forms.IDataObject iData = System.Windows.Forms.Clipboard.GetDataObject() ?? new System.Windows.Forms.DataObject();
+            System.Windows.Forms.IDataObject clipboardData = System.Windows.Forms.Clipboard.GetDataObject() ?? new System.Windows.Forms.DataObject();
 
-            PasteToolStripButton.Enabled = iData.GetDataPresent(System.Windows.Forms.DataFormats.Rtf) || iData.GetDataPresent(System.Windows.Forms.DataFormats.Text);
+            PasteToolStripButton.Enabled = clipboardData.GetDataPresent(System.Windows.Forms.DataFormats.Rtf) || clipboardData.GetDataPresent(System.Windows.Forms.DataFormats.Text);
         }
 
 
@@ -177,9 +177,9 @@ namespace WellaTro.controls
 
         private void PasteToolStripButton_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.IDataObject iData = System.Windows.Forms.Clipboard.GetDataObject();
+            System.Windows.Forms.IDataObject clipboardData = System.Windows.Forms.Clipboard.GetDataObject();
 
-            if (iData.GetDataPresent(System.Windows.Forms.DataFormats.Rtf) || iData.GetDataPresent(System.Windows.Forms.DataFormats.Text))
+            if (clipboardData.GetDataPresent(System.Windows.Forms.DataFormats.Rtf) || clipboardData.GetDataPresent(System.Windows.Forms.DataFormats.Text))
             {
                 this.targetInkEdit.Paste();
             }
