@@ -1673,26 +1673,24 @@ namespace BrireNo.forms
             {
                 this.addCalendarButton(location++, index++);
             }
+            if (BackgroundImage != null)
+            {
+                BackgroundImage.Dispose();
+            }
             if (exData.BackImage != null)
             {
                 // A custom background is cloned, so disposing this form's image later does not
                 // touch the stored one.
-                if (BackgroundImage != null) BackgroundImage.Dispose();
                 BackgroundImage = (Image)exData.BackImage.Clone();
                 BackgroundImageLayout = exData.BackImageLayout;
             }
             else if (BrireNoConfigData.UseGraditionHusen)
             {
-                if (BackgroundImage != null) BackgroundImage.Dispose();
                 BackgroundImage = (Image)Resources.graditionBackImage.Clone();
                 BackgroundImageLayout = ImageLayout.Stretch;
             }
             else
             {
-                if (BackgroundImage != null)
-                {
-                    BackgroundImage.Dispose();
-                }
                 BackgroundImage = null;
             }
             BackColor = Color.FromArgb(exData.Color);
